@@ -1,0 +1,7 @@
+namespace Zenvatix.Ccd.SimplHost
+{
+  public interface IStringValueChangeReportable
+  {
+    void ReportStringValueChange(string layoutId, uint componentIndex, uint commandIndex, string value);
+  }
+}
