@@ -2,7 +2,6 @@ using System;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using Amib.Threading;
 using Zenvatix.Ccd.SimplHost;
 
 namespace UserModule_SIMPL_HOME_MODULAR___TOGGLE_BUTTON_V4_06

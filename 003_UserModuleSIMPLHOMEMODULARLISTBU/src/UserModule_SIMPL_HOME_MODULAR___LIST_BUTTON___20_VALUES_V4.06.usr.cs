@@ -3,7 +3,6 @@ using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
 using Zenvatix.Ccd.SimplHost;
-using Zenvatix;
 
 namespace UserModule_SIMPL_HOME_MODULAR___LIST_BUTTON___20_VALUES_V4_06
 {

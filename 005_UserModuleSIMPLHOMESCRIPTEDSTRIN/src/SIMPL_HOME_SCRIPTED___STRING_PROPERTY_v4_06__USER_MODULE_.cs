@@ -1,5 +1,6 @@
 using System;
 using Crestron.Logos.SplusObjects;
+using Crestron.Logos.SplusLibrary;
 using Crestron.SimplSharp;
 using Zenvatix.Ccd.SimplHost;
 

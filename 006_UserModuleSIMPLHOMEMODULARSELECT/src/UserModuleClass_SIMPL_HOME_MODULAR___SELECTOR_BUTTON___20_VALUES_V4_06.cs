@@ -5,9 +5,7 @@ using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
 
-using Zenvatix.Ccd.SimplHost;
 
-using Amib.Threading;
 
 #endregion
 

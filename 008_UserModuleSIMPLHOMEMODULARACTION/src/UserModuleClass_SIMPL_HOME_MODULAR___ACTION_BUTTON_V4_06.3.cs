@@ -1,4 +1,3 @@
-using Crestron.SimplSharp;
 using Crestron.Logos.SplusObjects;
 namespace UserModule_SIMPL_HOME_MODULAR___ACTION_BUTTON_V4_06
 {

@@ -1,7 +1,4 @@
 using System;
-using Crestron.SimplSharp;                          	// For Basic SIMPL# Classes
-using Crestron.SimplSharpPro;                       	// For Basic SIMPL#Pro classes
-using Crestron.Logos;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 using Zenvatix.Ccd.SimplHost;

@@ -1,6 +1,4 @@
 using Crestron.Logos.SplusObjects;
-using Crestron.Logos.SplusLibrary;
-using Crestron.SimplSharp;
 
 namespace UserModule_SIMPL_HOME_MODULAR___ACTION_BUTTON_V4_06
 {

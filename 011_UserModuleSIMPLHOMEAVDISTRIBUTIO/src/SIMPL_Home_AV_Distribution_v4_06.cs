@@ -195,7 +195,7 @@ private object VOLUMEFB_OnChange_2 ( Object __EventInfo__ )
             SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
             __context__.SourceCodeLine = 139;
             // A nonzero MUTEON drives the digital output high, and 0 drives it low.
-            MUTED  [ (int)( OUTIDX )] . Value = (int) ( MUTEON ) ; 
+            MUTED  [ (int)( OUTIDX )] . Value = (ushort) ( MUTEON ) ; 
             
             
             }

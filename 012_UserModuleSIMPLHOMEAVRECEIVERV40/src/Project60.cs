@@ -1,7 +1,6 @@
 using System;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using Amib.Threading;
 
 namespace UserModule_SIMPL_HOME_AVRECEIVER_V4_06
 {

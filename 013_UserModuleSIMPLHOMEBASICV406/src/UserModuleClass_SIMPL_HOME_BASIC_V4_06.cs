@@ -4,8 +4,6 @@ namespace UserModule_SIMPL_HOME_BASIC_V4_06
     using Crestron.Logos.SplusLibrary;
     using Crestron.Logos.SplusObjects;
     using Crestron.SimplSharp;
-    using Amib.Threading;
-    using Crestron;
     using Zenvatix.Ccd.SimplHost;
     
     

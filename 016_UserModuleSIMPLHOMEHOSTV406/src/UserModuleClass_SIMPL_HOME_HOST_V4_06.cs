@@ -1,14 +1,5 @@
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
-using Crestron.SimplSharp.CrestronXmlLinq;
-using Crestron.SimplSharp.CrestronXml;
-using Crestron.SimplSharp;
-using Crestron.SimplSharpPro;
-using Crestron.SimplSharpPro.GeneralIO;
-using Crestron.SimplSharpPro.EthernetCommunication;
-using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
-using Zenvatix.Ccd.SimplHomeHost;
 using System;
 namespace UserModule_SIMPL_HOME_HOST_V4_06
 {

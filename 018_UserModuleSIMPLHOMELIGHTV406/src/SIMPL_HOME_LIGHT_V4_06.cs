@@ -1,5 +1,4 @@
 using System;
-using Crestron.SimplSharp;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 

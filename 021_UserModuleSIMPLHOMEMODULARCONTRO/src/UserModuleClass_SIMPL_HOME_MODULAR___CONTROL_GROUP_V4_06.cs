@@ -2,15 +2,6 @@ using System;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
 
-using Crestron.SimplSharp.CrestronIO;
-using Crestron.SimplSharp.CrestronXml;
-using Crestron.SimplSharp.CrestronXmlLinq;
-using Crestron.SimplSharp.Reflection;
-using Crestron.SimplSharp.Net;
-using Crestron.SimplSharp.Net.Http;
-using Crestron.SimplSharp.Net.Https;
-using Crestron.SimplSharp.Ssh;
-using Crestron.SimplSharp.Ssh.Common;
 namespace UserModule_SIMPL_HOME_MODULAR___CONTROL_GROUP_V4_06
 {
     public class UserModuleClass_SIMPL_HOME_MODULAR___CONTROL_GROUP_V4_06 : SplusObject

@@ -163,41 +163,41 @@ public void ONBUTTONPRESSED ( ushort NUM )
                 // Setting high then low at once gives a single pulse on the output per press, so
                 // each press produces one rising edge downstream; the output is left low between
                 // presses, so a repeat press always makes a new edge.
-                UPPRESS . Value = (uint) ( 1 ) ; 
+                UPPRESS . Value = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 90;
-                UPPRESS . Value = (uint) ( 0 ) ; 
+                UPPRESS . Value = (ushort) ( 0 ) ; 
                 } 
             
             else if ( ( __SPLS_TMPVAR__SWITCHVAR__1__ == 37) ) 
                 { 
                 __context__.SourceCodeLine = 95;
-                DOWNPRESS . Value = (uint) ( 1 ) ; 
+                DOWNPRESS . Value = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 96;
-                DOWNPRESS . Value = (uint) ( 0 ) ; 
+                DOWNPRESS . Value = (ushort) ( 0 ) ; 
                 } 
             
             else if ( ( __SPLS_TMPVAR__SWITCHVAR__1__ == 38) ) 
                 { 
                 __context__.SourceCodeLine = 101;
-                LEFTPRESS . Value = (uint) ( 1 ) ; 
+                LEFTPRESS . Value = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 102;
-                LEFTPRESS . Value = (uint) ( 0 ) ; 
+                LEFTPRESS . Value = (ushort) ( 0 ) ; 
                 } 
             
             else if ( ( __SPLS_TMPVAR__SWITCHVAR__1__ == 39) ) 
                 { 
                 __context__.SourceCodeLine = 107;
-                RIGHTPRESS . Value = (uint) ( 1 ) ; 
+                RIGHTPRESS . Value = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 108;
-                RIGHTPRESS . Value = (uint) ( 0 ) ; 
+                RIGHTPRESS . Value = (ushort) ( 0 ) ; 
                 } 
             
             else if ( ( __SPLS_TMPVAR__SWITCHVAR__1__ == 40) ) 
                 { 
                 __context__.SourceCodeLine = 113;
-                CENTERPRESS . Value = (uint) ( 1 ) ; 
+                CENTERPRESS . Value = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 114;
-                CENTERPRESS . Value = (uint) ( 0 ) ; 
+                CENTERPRESS . Value = (ushort) ( 0 ) ; 
                 } 
             
             } 

@@ -1,14 +1,7 @@
 using System;
-using System.Timers;
-using Amib.Threading;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using Crestron.SimplSharpPro;
-using Crestron.SimplSharpPro.CrestronThread;
-using Crestron.SimplSharpPro.Diagnostics;
-using Crestron.SimplSharpPro.DeviceSupport;
-using Crestron.SimplSharpPro.UI;
 using Zenvatix.Ccd.SimplHost;
 namespace UserModule_SIMPL_HOME_MODULAR___KEYPAD_V4_06
 {

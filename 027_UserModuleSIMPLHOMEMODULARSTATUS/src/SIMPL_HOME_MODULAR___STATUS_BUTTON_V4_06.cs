@@ -1,9 +1,7 @@
 using System;
-using Crestron;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
 using Zenvatix.Ccd.SimplHost;
 namespace UserModule_SIMPL_HOME_MODULAR___STATUS_BUTTON_V4_06
 {

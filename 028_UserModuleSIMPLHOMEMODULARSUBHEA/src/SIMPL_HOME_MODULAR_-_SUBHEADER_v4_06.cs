@@ -2,7 +2,6 @@ using System;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
 using Crestron.Logos.SplusLibrary;
-using Amib.Threading;
 using Zenvatix.Ccd.SimplHost;
 
 

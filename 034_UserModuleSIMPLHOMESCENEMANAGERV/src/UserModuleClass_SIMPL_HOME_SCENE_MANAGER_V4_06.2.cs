@@ -1,7 +1,5 @@
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using Zenvatix.Ccd.SimplHomeHost;
-using Zenvatix.Ccd.SimplHomeHost.Endpoints.Scene;
 
 
 

@@ -1,10 +1,6 @@
 using System;
 using Crestron.Logos.SplusObjects;
-using Crestron.SimplSharp; // For Basic SIMPL# Classes
-using Crestron.SimplSharp.CrestronIO; 
-using Zenvatix.Ccd.SimplHomeHost;
 using Zenvatix.Ccd.SimplHomeHost.Endpoints.Scene;
-using Zenvatix.Ccd.SimplHomeHost.Methods;
 
 
 namespace UserModule_SIMPL_HOME_SCENE_MANAGER_V4_06

@@ -2,7 +2,6 @@ using System;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 using Crestron.SimplSharp;
-using UMC = Crestron.Logos.SplusLibrary.UserModuleClass;
 using Zenvatix.Ccd.SimplHost;
 namespace UserModule_SIMPL_HOME_SECURITY_AREA_V4_06
 {

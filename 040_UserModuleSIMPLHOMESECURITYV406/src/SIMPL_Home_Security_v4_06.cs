@@ -53,23 +53,23 @@ namespace UserModule_SIMPL_HOME_SECURITY_V4_06
                 
                 __context__.SourceCodeLine = 152;
                 // The panel must be created before any command is registered, so this call comes
-                // first. The id is widened from ushort to int, so it runs from 0 to 65535, and
+                // first. The id is passed as a ushort, so it runs from 0 to 65535, and
                 // "4.06" is sent as the version string.
-                G_EP . CreateSecurityControl ( (int)( UNIQUEID  .Value) , (SimplSharpString)( "4.06" ) , ((CrestronString)( FRIENDLYNAME )).ToSimplSharpString() , (ushort)( 0 ) ) ; 
+                G_EP . CreateSecurityControl ( (ushort)( UNIQUEID  .Value) , (SimplSharpString)( "4.06" ) , ((CrestronString)( FRIENDLYNAME )).ToSimplSharpString() , (ushort)( 0 ) ) ; 
                 __context__.SourceCodeLine = 154;
                 // One call per command; the six values reach the host in this fixed order. Each is
-                // widened from ushort to int.
-                G_EP . RegisterSupportedCommands ( (int)( ARMAWAY  .Value) ) ; 
+                // passed as a ushort.
+                G_EP . RegisterSupportedCommands ( (ushort)( ARMAWAY  .Value) ) ; 
                 __context__.SourceCodeLine = 155;
-                G_EP . RegisterSupportedCommands ( (int)( ARMAWAYINSTANT  .Value) ) ; 
+                G_EP . RegisterSupportedCommands ( (ushort)( ARMAWAYINSTANT  .Value) ) ; 
                 __context__.SourceCodeLine = 156;
-                G_EP . RegisterSupportedCommands ( (int)( ARMSTAY  .Value) ) ; 
+                G_EP . RegisterSupportedCommands ( (ushort)( ARMSTAY  .Value) ) ; 
                 __context__.SourceCodeLine = 157;
-                G_EP . RegisterSupportedCommands ( (int)( ARMSTAYINSTANT  .Value) ) ; 
+                G_EP . RegisterSupportedCommands ( (ushort)( ARMSTAYINSTANT  .Value) ) ; 
                 __context__.SourceCodeLine = 158;
-                G_EP . RegisterSupportedCommands ( (int)( FORCEARM  .Value) ) ; 
+                G_EP . RegisterSupportedCommands ( (ushort)( FORCEARM  .Value) ) ; 
                 __context__.SourceCodeLine = 159;
-                G_EP . RegisterSupportedCommands ( (int)( DISARM  .Value) ) ; 
+                G_EP . RegisterSupportedCommands ( (ushort)( DISARM  .Value) ) ; 
                 
                 
             }

@@ -1,15 +1,8 @@
 using System;
 using Crestron.SimplSharp;                          	// For Basic SIMPL# Classes
-using Crestron.SimplSharpPro;                       	// For Basic SIMPL#Pro classes
-using Crestron.SimplSharpPro.CrestronThread;        	// For Threading
-using Crestron.SimplSharpPro.Diagnostics;		    	// For System Monitor Access
-using Crestron.SimplSharpPro.DeviceSupport;         	// For Generic Device Support
-using Crestron.SimplSharpPro.UI;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
-using System.Threading;
 using Zenvatix.Ccd.SimplHost;
-using Zenvatix.Ccd.SimplHost.Simpl;
 
 namespace UserModule_SIMPL_HOME_SECURITY_ZONE_V4_06
 {
@@ -128,7 +121,7 @@ namespace UserModule_SIMPL_HOME_SECURITY_ZONE_V4_06
                 // configured with SUPPORTSBYPASS equal to 1. Any other request value, or any other
                 // SUPPORTSBYPASS value, including 2 or higher, drives the output off, so a zone
                 // without bypass support can never be left bypassed.
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( BYPASSSTATE == 1 ) && Functions.BoolToInt (SUPPORTSBYPASS  .Value == 1 ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( BYPASSSTATE == 1 ) & Functions.BoolToInt (SUPPORTSBYPASS  .Value == 1 ))  ) ) 
                     {
                     __context__.SourceCodeLine = 115;
                     BYPASS  .Value = (ushort) ( 1 ) ; 

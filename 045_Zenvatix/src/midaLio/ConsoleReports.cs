@@ -99,7 +99,7 @@ namespace midaLio
             CrestronConsole.PrintLine("Parent Objects:");
             CrestronConsole.PrintLine("   PId | Child | Type                           ");
             CrestronConsole.PrintLine("-------|-------|--------------------------------");
-            foreach (var parent in OrphanageHolder.Instance.GetOrphans())
+            foreach (var parent in OrphanageHolder.Instance.GetParents())
             {
                 CrestronConsole.PrintLine(" {0} | {1} | {2}",
                     parent.ParentId.ToString().PadLeft(5),
@@ -110,7 +110,7 @@ namespace midaLio
             CrestronConsole.PrintLine("Orphaned Child Objects:");
             CrestronConsole.PrintLine("   PId | Type                           ");
             CrestronConsole.PrintLine("-------|--------------------------------");
-            foreach (var child in OrphanageHolder.Instance.GetChildren())
+            foreach (var child in OrphanageHolder.Instance.GetOrphans())
             {
                 CrestronConsole.PrintLine(" {0} | {1}",
                     child.ParentIdRef.ToString().PadLeft(5),

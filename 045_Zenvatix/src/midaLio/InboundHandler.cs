@@ -92,7 +92,7 @@ namespace midaLio
           int currentDataIndex = 0;
           while (currentDataIndex < numberOfBytesReceived)
           {
-            if (ccs.State == ClientConnectionState.StateMachine.Start)
+            if (ccs.State == ClientConnectionState.StateMachine.Pending)
             {
               var lengthBuilder = new ProtobufInput(dataBuf, currentDataIndex, dataBuf.Length);
               ccs.MsgLength = lengthBuilder.ReadLength();
@@ -115,7 +115,7 @@ namespace midaLio
                 {
                   ccs.MsgPos = numberOfBytesReceived - currentDataIndex;
                   Array.Copy(dataBuf, currentDataIndex, ccs.Message, 0, ccs.MsgPos);
-                  ccs.State = ClientConnectionState.StateMachine.ReadRest;
+                  ccs.State = ClientConnectionState.StateMachine.Collecting;
                   currentDataIndex = numberOfBytesReceived;
                 }
               }
@@ -135,7 +135,7 @@ namespace midaLio
                 ErrorLog.Warn("{0}: Tail message could not be processed for client {1}", "InboundHandler (Home)", clientIndex);
               }
 
-              ccs.State = ClientConnectionState.StateMachine.Start;
+              ccs.State = ClientConnectionState.StateMachine.Pending;
             }
             else
             {

@@ -5,6 +5,8 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class ActionTriggerMessage: MessageBase
     {
+        enum fieldKeys { UniqueId = 1, ActionIndex = 2 }
+
         /// <summary>
         /// Key that identifies this message type in the protocol, so it must stay unique among the
         /// message classes and unchanged once clients use it.

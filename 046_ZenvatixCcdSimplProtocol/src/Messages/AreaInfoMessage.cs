@@ -5,6 +5,8 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class AreaInfoMessage: MessageBase
     {
+        enum fieldKeys { AreaName = 1, AreaId = 2, Zones = 3 }
+
         /// <summary>
         /// Key that identifies this message type in the protocol.
         /// </summary>

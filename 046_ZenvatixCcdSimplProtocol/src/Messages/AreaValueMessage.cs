@@ -5,6 +5,8 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class AreaValueMessage: MessageBase
     {
+        enum fieldKeys { UniqueId = 1, AreaIndex = 2, Command = 3, Password = 4 }
+
         /// <summary>
         /// Key that identifies this message type in the protocol.
         /// </summary>

@@ -5,6 +5,12 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class BasicInfoMessage: MessageBase
     {
+        enum fieldKeys
+        {
+            ButtonLabels = 1, ValueLabels = 2, Icon = 3, Title = 4, ButtonHeader = 5, ValueHeader = 6,
+            ActionHeader = 7, ActionLabels = 8, ValueHasToggles = 9, TileLocation = 10
+        }
+
         /// <summary>
         /// Key that identifies this message type in the protocol.
         /// </summary>

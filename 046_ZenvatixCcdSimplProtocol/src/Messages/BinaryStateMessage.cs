@@ -5,6 +5,8 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class BinaryStateMessage: MessageBase
     {
+        enum fieldKeys { UniqueId = 1, BinaryIndex = 2, State = 3 }
+
         /// <summary>
         /// Key that identifies this message type in the protocol.
         /// </summary>

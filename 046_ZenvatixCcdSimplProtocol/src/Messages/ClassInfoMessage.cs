@@ -5,6 +5,8 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class ClassInfoMessage: MessageBase
     {
+        enum fieldKeys { ClassName = 1, PropertyDefinitions = 2 }
+
         /// <summary>
         /// Key that identifies this message type in the protocol.
         /// </summary>

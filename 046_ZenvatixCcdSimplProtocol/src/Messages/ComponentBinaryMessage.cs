@@ -5,6 +5,8 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class ComponentBinaryMessage: MessageBase
     {
+        enum fieldKeys { UniqueId = 1, LayoutId = 2, ComponentIndex = 3, CommandIndex = 4, State = 5 }
+
         /// <summary>
         /// Key that identifies this message type in the protocol.
         /// </summary>

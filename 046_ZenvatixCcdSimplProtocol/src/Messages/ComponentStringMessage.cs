@@ -5,6 +5,8 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class ComponentStringMessage: MessageBase
     {
+        enum fieldKeys { UniqueId = 1, LayoutId = 2, ComponentId = 3, CommandId = 4, Value = 5 }
+
         /// <summary>
         /// Key that identifies this message type in the protocol.
         /// </summary>

@@ -5,6 +5,8 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class DisplayInfoMessage: MessageBase
     {
+        enum fieldKeys { SupportedFeatures = 1 }
+
         /// <summary>
         /// Key that identifies this message type in the protocol.
         /// </summary>

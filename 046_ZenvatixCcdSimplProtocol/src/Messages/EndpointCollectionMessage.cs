@@ -5,6 +5,8 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 {
     public partial class EndpointCollectionMessage: MessageBase
     {
+        enum fieldKeys { Endpoints = 1, Message = 2, EndpointHash = 3, MajorVer = 4, MinorVer = 5 }
+
         /// <summary>
         /// Key that identifies this message type in the protocol.
         /// </summary>

@@ -127,25 +127,25 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
             var size = 0;
 
             // add the string labels
-            size += this.StringSize(5, this.Icon, true);
-            size += this.StringSize(11, this.SecIcon, true);
-            size += this.StringSize(10, this.Status, true);
-            size += this.StringSize(8, this.KeypadLabelOne, true);
-            size += this.StringSize(9, this.KeypadLabelTwo, true);
-            size += this.StringSize(6, this.Title, true);
+            size += StringSize(5, this.Icon, true);
+            size += StringSize(11, this.SecIcon, true);
+            size += StringSize(10, this.Status, true);
+            size += StringSize(8, this.KeypadLabelOne, true);
+            size += StringSize(9, this.KeypadLabelTwo, true);
+            size += StringSize(6, this.Title, true);
 
             // int32 labels
-            size += this.Int32Size(2, this.TileLocation, true);
-            size += this.Int32Size(3, this.DpadConfig, true);
+            size += Int32Size(2, this.TileLocation, true);
+            size += Int32Size(3, this.DpadConfig, true);
 
             // add the bool labels
-            size += this.BoolSize(4, this.DpadSelect, true);
-            size += this.BoolSize(7, this.BackEnabled, true);
+            size += BoolSize(4, this.DpadSelect, true);
+            size += BoolSize(7, this.BackEnabled, true);
 
             // finally, add the button labels
             foreach(string label in ButtonLabels)
             {
-                size += this.StringSize(1, label, true);
+                size += StringSize(1, label, true);
             }
 
             return size;

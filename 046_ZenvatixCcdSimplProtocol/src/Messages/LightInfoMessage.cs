@@ -62,11 +62,11 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
             size += this.EnumSize<LightDeviceType>(1, type, false);
             // TempMin and TempMax are always counted despite the optional flag, because a uint
             // value is never null.
-            size += this.UInt32Size(2, this.TempMin, true);
-            size += this.UInt32Size(3, this.TempMax, true);
+            size += UInt32Size(2, this.TempMin, true);
+            size += UInt32Size(3, this.TempMax, true);
 
             // bool label
-            size += this.BoolSize(4, this.RampingEnabled, false);
+            size += BoolSize(4, this.RampingEnabled, false);
 
             return size;
         }

@@ -14,6 +14,11 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
         /// </summary>
         public abstract int MessageFieldKey { get; }
 
+        /// <summary>
+        /// A tag shifted right by this many bits gives its field number.
+        /// </summary>
+        public const int FIELD_TAG_BIT_SHIFT = 3;
+
         public abstract int CalculateSize();
 
         public abstract void MergeFrom(ProtobufInput input, int length);
@@ -43,52 +48,52 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
             return data;
         }
 
-        public int StringSize(int field, string str, bool optional)
+        public static int StringSize(int field, string str, bool usePacked)
         {
-            // For strings, optional means that both null and empty are left out. A non-optional
+            // For strings, usePacked means that both null and empty are left out. Without it a
             // string is always counted, including an empty one.
-            if (optional && (string.IsNullOrEmpty(str)))
+            if (usePacked && (string.IsNullOrEmpty(str)))
                 return 0;
 
             return ProtobufUtil.ComputeTagSize(field) + ProtobufUtil.ComputeStringSize(str);
         }
 
-        public int Int32Size(int field, int? val, bool optional)
+        public static int Int32Size(int field, int? val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return 0;
 
             return ProtobufUtil.ComputeTagSize(field) + ProtobufUtil.ComputeInt32Size(val.Value);
         }
 
-        public int UInt32Size(int field, uint? val, bool optional)
+        public static int UInt32Size(int field, uint? val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return 0;
 
             return ProtobufUtil.ComputeTagSize(field) + ProtobufUtil.ComputeUInt32Size(val.Value);
         }
 
-        public int BoolSize(int field, bool? val, bool optional)
+        public static int BoolSize(int field, bool? val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return 0;
 
             // A bool is encoded as a one-byte varint: 0 or 1.
             return ProtobufUtil.ComputeTagSize(field) + ProtobufUtil.ComputeUInt32Size((val.Value ? 1u : 0u));
         }
 
-        public int EnumSize(int field, int? val, bool optional)
+        public int EnumSize(int field, int? val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return 0;
 
             return ProtobufUtil.ComputeTagSize(field) + ProtobufUtil.ComputeInt32Size(val.Value);
         }
 
-        public int EnumSize<T>(int field, T val, bool optional)
+        public int EnumSize<T>(int field, T val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return 0;
 
             // The value is converted to its integer form to be sized as an int32. WriteEnum<T>
@@ -96,25 +101,25 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
             return ProtobufUtil.ComputeTagSize(field) + ProtobufUtil.ComputeInt32Size(Convert.ToInt32(val));
         }
 
-        public int MessageSize(int field, MessageBase msg, bool optional)
+        public static int MessageSize(int field, MessageBase msg, bool usePacked)
         {
-            if (optional && (msg == null))
+            if (usePacked && (msg == null))
                 return 0;
 
             return ProtobufUtil.ComputeTagSize(field) + ProtobufUtil.ComputeMessageSize(msg);
         }
 
-        public int BytesSize(int field, byte[] data, bool optional)
+        public int BytesSize(int field, byte[] data, bool usePacked)
         {
-            if (optional && (data == null))
+            if (usePacked && (data == null))
                 return 0;
 
             return ProtobufUtil.ComputeTagSize(field) + ProtobufUtil.ComputeBytesSize(data);
         }
 
-        public void WriteString(ProtobufOutput output, int field, string str, bool optional)
+        public void WriteString(ProtobufOutput output, int field, string str, bool usePacked)
         {
-            if (optional && (string.IsNullOrEmpty(str)))
+            if (usePacked && (string.IsNullOrEmpty(str)))
                 return;
 
             // Every Write helper must pair with the Size helper of the same type and optional
@@ -123,63 +128,63 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
             output.WriteString(str);
         }
 
-        public void WriteInt32(ProtobufOutput output, int field, int? val, bool optional)
+        public void WriteInt32(ProtobufOutput output, int field, int? val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return;
 
             output.WriteTag(field, WireFormat.WireType.Varint);
             output.WriteInt32(val.Value);
         }
 
-        public void WriteUInt32(ProtobufOutput output, int field, uint? val, bool optional)
+        public void WriteUInt32(ProtobufOutput output, int field, uint? val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return;
 
             output.WriteTag(field, WireFormat.WireType.Varint);
             output.WriteUInt32(val.Value);
         }
 
-        public void WriteBool(ProtobufOutput output, int field, bool? val, bool optional)
+        public void WriteBool(ProtobufOutput output, int field, bool? val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return;
 
             output.WriteTag(field, WireFormat.WireType.Varint);
             output.WriteUInt32(val.Value ? 1u : 0u);
         }
 
-        public void WriteEnum(ProtobufOutput output, int field, int? val, bool optional)
+        public void WriteEnum(ProtobufOutput output, int field, int? val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return;
 
             output.WriteTag(field, WireFormat.WireType.Varint);
             output.WriteEnum(val.Value);
         }
 
-        public void WriteEnum<T>(ProtobufOutput output, int field, T val, bool optional)
+        public void WriteEnum<T>(ProtobufOutput output, int field, T val, bool usePacked)
         {
-            if (optional && (val == null))
+            if (usePacked && (val == null))
                 return;
 
             output.WriteTag(field, WireFormat.WireType.Varint);
             output.WriteEnum(Convert.ToInt32(val));
         }
 
-        public void WriteMessage(ProtobufOutput output, int field, MessageBase msg, bool optional)
+        public void WriteMessage(ProtobufOutput output, int field, MessageBase msg, bool usePacked)
         {
-            if (optional && (msg == null))
+            if (usePacked && (msg == null))
                 return;
 
             output.WriteTag(field, WireFormat.WireType.LengthDelimited);
             output.WriteMessage(msg);
         }
 
-        public void WriteBytes(ProtobufOutput output, int field, byte[] data, bool optional)
+        public void WriteBytes(ProtobufOutput output, int field, byte[] data, bool usePacked)
         {
-            if (optional && (data == null))
+            if (usePacked && (data == null))
                 return;
 
             output.WriteTag(field, WireFormat.WireType.LengthDelimited);

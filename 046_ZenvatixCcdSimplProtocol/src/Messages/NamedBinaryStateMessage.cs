@@ -30,7 +30,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
         public bool State;
 
         public override int MessageFieldKey {
-            get { return (int) MessageTypes.NamedBinaryState; }
+            get { return (int) MessageId.NamedBinaryStateMessage; }
         }
 
 

@@ -36,7 +36,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 
 
         public override int MessageFieldKey {
-            get { return (int)MessageTypes.NamedCommand; }
+            get { return (int)MessageId.NamedCommandMessage; }
         }
 
 

@@ -25,7 +25,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
         public uint Value;
 
         public override int MessageFieldKey {
-            get { return (int) MessageTypes.NamedIntegerValue; }
+            get { return (int) MessageId.NamedIntegerValueMessage; }
         }
 
 

@@ -28,7 +28,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 
         public override int MessageFieldKey
         {
-            get { return (int)MessageTypes.NvxMultiViewLayoutInfo; }
+            get { return (int)MessageId.NvxMultiViewLayoutInfoMessage; }
         }
 
 

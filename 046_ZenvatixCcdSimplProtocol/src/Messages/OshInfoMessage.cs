@@ -14,7 +14,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
         }
 
         public override int MessageFieldKey {
-            get { return ((int)MessageTypes.OshInfo); }
+            get { return ((int)MessageId.OshInfoMessage); }
         }
 
         public override int CalculateSize()

@@ -95,7 +95,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
         /// <returns>A int</returns>
         public override int MessageFieldKey
         {
-            get { return ((int)MessageTypes.PropertyInfo); }
+            get { return ((int)MessageId.PropertyInfoMessage); }
         }
 
 

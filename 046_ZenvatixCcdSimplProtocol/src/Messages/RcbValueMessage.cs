@@ -45,7 +45,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
         
 
         public override int MessageFieldKey {
-            get { return (int) MessageTypes.RcbValue; }
+            get { return (int) MessageId.RcbValueMessage; }
         }
 
 

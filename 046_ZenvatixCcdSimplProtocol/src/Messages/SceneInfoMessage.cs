@@ -39,7 +39,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
         /// <returns>A int</returns>
         public override int MessageFieldKey
         {
-            get { return ((int)MessageTypes.SceneInfo); }
+            get { return ((int)MessageId.SceneInfoMessage); }
         }
 
 

@@ -27,7 +27,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 
         public override int MessageFieldKey
         {
-            get { return ((int)MessageTypes.SceneManagerInfo); }
+            get { return ((int)MessageId.SceneManagerInfoMessage); }
         }
 
 

@@ -84,7 +84,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 
         public override int MessageFieldKey
         {
-            get { return (int)MessageTypes.ScriptedInfo; }
+            get { return (int)MessageId.ScriptedInfoMessage; }
         }
 
         public override int CalculateSize()

@@ -36,7 +36,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 
         public override int MessageFieldKey
         {
-            get { return (int)MessageTypes.ScriptedUpdate; }
+            get { return (int)MessageId.ScriptedUpdateMessage; }
         }
 
         public override int CalculateSize()

@@ -3,6 +3,7 @@ using System;
 using Zenvatix.Ccd.SimplHost;
 using Zenvatix.Ccd.SimplProtocol.Enums;
 using Zenvatix.Ccd.SimplProtocol.Messages;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHost
 {
@@ -31,6 +32,8 @@ namespace Zenvatix.Ccd.SimplHost
         public ushort InstanceId { get => _instanceId; set => _instanceId = value; }
         public string FriendlyName { get => _friendlyName; set => _friendlyName = value; }
         public Version Version { get => _version; set => _version = value; }
+
+        internal abstract EndpointType GetEndpointType();
 
         internal virtual bool IsManager()
         {

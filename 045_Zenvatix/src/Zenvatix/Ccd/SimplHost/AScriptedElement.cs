@@ -2,6 +2,7 @@ using Crestron.SimplSharp;
 using System;
 using System.Collections.Generic;
 using Zenvatix.Ccd.SimplHost.Orphanages;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHost
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Zenvatix.Ccd.SimplHost.Orphanages;
 using Zenvatix.Ccd.SimplProtocol.Enums;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHost
 {
@@ -95,12 +96,12 @@ namespace Zenvatix.Ccd.SimplHost
         {
             if (GetLayout() != null)
             {
-                ReportBinaryState((uint)Crestron_Home___UI_Component_Constants.Visible, CurrentVisState);
+                ReportBinaryState((uint)ModularConstants.VisibilityState, CurrentVisState);
 
                 // Button and control groups report visibility only, never enable state.
                 if (!(this is UiButtonGroup) && !(this is UiControlGroup))
                 {
-                    ReportBinaryState((uint)Crestron_Home___UI_Component_Constants.Enable, CurrentEnableState);
+                    ReportBinaryState((uint)ModularConstants.EnableState, CurrentEnableState);
                 }
             }
         }
@@ -136,14 +137,14 @@ namespace Zenvatix.Ccd.SimplHost
             // Only exactly 1 counts as true; 2 or more reads as false.
             CurrentVisState = value == 1;
 
-            ReportBinaryState((uint)Crestron_Home___UI_Component_Constants.Visible, CurrentVisState);
+            ReportBinaryState((uint)ModularConstants.VisibilityState, CurrentVisState);
         }
 
         public void UpdateEnableState(ushort value)
         {
             CurrentEnableState = value == 1;
 
-            ReportBinaryState((uint)Crestron_Home___UI_Component_Constants.Enable, CurrentEnableState);
+            ReportBinaryState((uint)ModularConstants.EnableState, CurrentEnableState);
         }
 
         public string ParentIdRef { get => _parentId; set => _parentId = value; }

@@ -43,8 +43,8 @@ namespace Zenvatix.Ccd.SimplHost
         {
             if (GetLayout() != null)
             {
-                ReportStringState((uint)UiButton___AlsoLabel_Constants.Text, Label);
-                ReportStringState((uint)UiButton___Constants.Icon, Icon);
+                ReportStringState((uint)ModularConstants.Label, Label);
+                ReportStringState((uint)ModularConstants.Icon, Icon);
             }
 
             // Label and icon are sent before the base visibility and enable state.
@@ -56,14 +56,14 @@ namespace Zenvatix.Ccd.SimplHost
         {
             Icon = icon.ToString();
 
-            ReportStringState((uint)UiButton___Constants.Icon, Icon);
+            ReportStringState((uint)ModularConstants.Icon, Icon);
         }
 
         public void UpdateLabel(SimplSharpString label)
         {
             Label = label.ToString();
 
-            ReportStringState((uint)UiButton___AlsoLabel_Constants.Text, Label);
+            ReportStringState((uint)ModularConstants.Label, Label);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using Crestron.SimplSharp;
 using System.Collections.Generic;
 using Zenvatix.Ccd.SimplHost.Orphanages;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHost
 {

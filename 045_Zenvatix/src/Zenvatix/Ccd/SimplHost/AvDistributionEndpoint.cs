@@ -36,7 +36,7 @@ namespace Zenvatix.Ccd.SimplHost
             MuteStates = new bool[32];
         }
 
-        internal override EndpointType IsManager()
+        internal override EndpointType GetEndpointType()
         {
             return EndpointType.AvDistribution;
         }

@@ -69,7 +69,7 @@ namespace Zenvatix.Ccd.SimplHost
             return _supportedProperties;
         }
 
-        internal override EndpointType IsManager()
+        internal override EndpointType GetEndpointType()
         {
             return EndpointType.AvReceiver;
         }

@@ -142,7 +142,7 @@ namespace Zenvatix.Ccd.SimplHost
 		}
 		#endregion
 
-		internal override EndpointType IsManager()
+		internal override EndpointType GetEndpointType()
 		{
 			return EndpointType.Basic;
 		}

@@ -20,7 +20,7 @@ namespace Zenvatix.Ccd.SimplHost
 
 		public override UiComponentType UiCpType
 		{
-			get { return UiComponentType.ToggleSwitch; }
+			get { return UiComponentType.Checkbox; }
 		}
 		
 		public void UpdateState(ushort state)

@@ -50,7 +50,7 @@ namespace Zenvatix.Ccd.SimplHost
 		public List<int> SupportedFeatures { get { return _Supported; } }
 		#endregion
 
-		internal override EndpointType IsManager()
+		internal override EndpointType GetEndpointType()
 		{
 			return EndpointType.Display;
 		}

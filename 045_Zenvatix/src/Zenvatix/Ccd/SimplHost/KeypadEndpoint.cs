@@ -187,7 +187,7 @@ namespace Zenvatix.Ccd.SimplHost
 		}
 		#endregion
 
-		internal override EndpointType IsManager()
+		internal override EndpointType GetEndpointType()
 		{
 			return EndpointType.Keypad;
 		}

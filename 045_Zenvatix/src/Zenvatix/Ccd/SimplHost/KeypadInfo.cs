@@ -3,7 +3,6 @@ using System.Linq;
 using Crestron.SimplSharp;
 using Zenvatix.Ccd.SimplProtocol.Enums;
 using Zenvatix.Ccd.SimplProtocol.Messages;
-using Zenvatix.Ccd.SimplProtocol.Auth;
 using Zenvatix.Ccd.SimplHome;
 using Zenvatix.Ccd.SimplHost.Orphanages;
 using Zenvatix.Ccd.SimplHome.Devices;

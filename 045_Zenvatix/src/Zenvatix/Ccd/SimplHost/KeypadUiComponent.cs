@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Crestron.SimplSharp;
 using Zenvatix.Ccd.SimplProtocol.Enums;
 using Zenvatix.Ccd.SimplProtocol.Messages;
-using Zenvatix.Ccd.SimplProtocol.Auth;
 using Zenvatix.Ccd.SimplHome;
 using Zenvatix.Ccd.SimplHost;
 using Zenvatix.Ccd.SimplHost.Orphanages;
@@ -29,7 +28,7 @@ namespace Zenvatix.Ccd.SimplHost
 
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.KEYPAD; }
+            get { return UiComponentType.Keypad; }
         }
 
         public KeypadUiComponent()

@@ -4,10 +4,8 @@ using Crestron.SimplSharp;
 using Zenvatix.Ccd.SimplProtocol;
 using Zenvatix.Ccd.SimplProtocol.Enums;
 using Zenvatix.Ccd.SimplProtocol.Messages;
-using Zenvatix.Ccd.SimplProtocol.Auth;
 using Zenvatix.Ccd.SimplHome;
 using Zenvatix.Ccd.SimplHost;
-using Zenvatix.Ccd.SimplHost.Controls;
 using Zenvatix.Ccd.SimplHost.Orphanages;
 using Zenvatix.Ccd.SimplHome.Devices;
 
@@ -34,7 +32,7 @@ namespace Zenvatix.Ccd.SimplHost
 
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.BUTTON; }
+            get { return UiComponentType.List; }
         }
 
         public ListButtonUiComponent()

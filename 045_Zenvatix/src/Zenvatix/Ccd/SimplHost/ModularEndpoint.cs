@@ -4,7 +4,6 @@ using System.Linq;
 using Crestron.SimplSharp;
 using Zenvatix.Ccd.SimplProtocol.Enums;
 using Zenvatix.Ccd.SimplProtocol.Messages;
-using Zenvatix.Ccd.SimplProtocol.Auth;
 using Zenvatix.Ccd.SimplHome;
 using Zenvatix.Ccd.SimplHost.Orphanages;
 using Zenvatix.Ccd.SimplHome.Devices;
@@ -76,7 +75,7 @@ namespace Zenvatix.Ccd.SimplHost
         /// <summary>
         /// Reports this endpoint as a single modular tile.
         /// </summary>
-        internal override EndpointType IsManager() { return EndpointType.SINGLE_MODULAR; }
+        internal override EndpointType GetEndpointType() { return EndpointType.Modular; }
 
         public void Debug(ushort isOn)
         {

@@ -18,7 +18,7 @@ namespace Zenvatix.Ccd.SimplHost
     {
         public List<AScriptedElement> Children = new List<AScriptedElement>();
         private string _uiDef;
-        internal override EndpointType IsManager() { return EndpointType.ScriptedEndpoint; }
+        internal override EndpointType GetEndpointType() { return EndpointType.Scripted; }
         private bool _debugIsOn;
         public string UiDefinition { get { return _uiDef; } }
         private string _translationXml;

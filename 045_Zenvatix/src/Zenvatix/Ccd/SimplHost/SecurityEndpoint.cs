@@ -9,6 +9,7 @@ using Zenvatix.Ccd.SimplProtocol;
 using Zenvatix.Ccd.SimplProtocol.Enums;
 using Zenvatix.Ccd.SimplProtocol.Messages;
 using Zenvatix.Ccd.SimplHost.Orphanages;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHost
 {
@@ -93,9 +94,9 @@ namespace Zenvatix.Ccd.SimplHost
 
         //methods
 
-        internal override Zenvatix.Ccd.SimplProtocol.Enums.EndpointType IsManager()
+        internal override Zenvatix.Ccd.SimplProtocol.Enums.EndpointType GetEndpointType()
         {
-            return Zenvatix.Ccd.SimplProtocol.Enums.EndpointType.security;
+            return Zenvatix.Ccd.SimplProtocol.Enums.EndpointType.Security;
         }
 
         public void CreateSecurityControl(ushort uniqueId, SimplSharpString verNumber, SimplSharpString friendlyName, ushort instId)
@@ -103,7 +104,7 @@ namespace Zenvatix.Ccd.SimplHost
             Initialise(uniqueId, verNumber, friendlyName, instId);
 
             // Add the class to the container
-            OrphanageHolder.Instance.Register<SecurityEndpoint>(this);
+            OrphanageHolder.Instance.Register(this);
         }
 
         public void AddArea(AreaInfo area)
@@ -190,18 +191,18 @@ namespace Zenvatix.Ccd.SimplHost
             // The indexer adds an entry for an unknown area index instead of throwing, so states
             // can arrive before the area is added.
             AreaStates[index] = value;
-            EndpointRegistry.GetHost().SendIndexedIntegerValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityEndpointInputs.kAreaStates, index, value);
+            EndpointRegistry.GetHost().SendIndexedIntegerValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityConstants.AreaStateUpdate, index, value);
         }
 
         public void UpdateAlarmState(uint index, uint value)
         {
             AlarmStates[index] = value;
-            EndpointRegistry.GetHost().SendIndexedIntegerValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityEndpointInputs.kAreaAlarmStates, index, value);
+            EndpointRegistry.GetHost().SendIndexedIntegerValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityConstants.AlarmStateUpdate, index, value);
         }
 
         public void ReportPasscode(uint areaIdx, bool passcodeOk)
         {
-            EndpointRegistry.GetHost().SendIndexedBinaryState(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityEndpointInputs.kPasscodeEntered, areaIdx, passcodeOk);
+            EndpointRegistry.GetHost().SendIndexedBinaryState(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityConstants.PasscodeResult, areaIdx, passcodeOk);
         }
 
         /// <summary>
@@ -209,13 +210,13 @@ namespace Zenvatix.Ccd.SimplHost
         /// </summary>
         public void UpdateAreaZoneState(uint index, uint value)
         {
-            EndpointRegistry.GetHost().SendIndexedIntegerValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityEndpointInputs.kZoneStateChanged, index, value);
+            EndpointRegistry.GetHost().SendIndexedIntegerValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityConstants.ZoneStateUpdate, index, value);
         }
 
         public void UpdateKeypadText(string text)
         {
             this.KeypadText = text;
-            EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityEndpointInputs.kKeypadText, text);
+            EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityConstants.SecKpTextUpdate, text);
         }
 
         public void UpdateLedStates(uint index, uint value)
@@ -227,7 +228,7 @@ namespace Zenvatix.Ccd.SimplHost
                 LedStates.Add(0);
             }
             LedStates[(int)index] = value;
-            EndpointRegistry.GetHost().SendIndexedIntegerValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityEndpointInputs.kLedStates, index, value);
+            EndpointRegistry.GetHost().SendIndexedIntegerValue(this.InstanceId, this.UniqueId, (uint)Zenvatix.Ccd.SimplProtocol.Enums.SecurityConstants.KpLedUpdate, index, value);
         }
         public void UpdateIndexedBinaryState(uint cmdIndex, uint index, bool state)
         {

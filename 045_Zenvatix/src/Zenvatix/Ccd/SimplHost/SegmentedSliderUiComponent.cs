@@ -57,9 +57,9 @@ SegmentedSliderUiComponent: AUiComponent, IIntegerUpdateable, IUiComponentLabel,
         public override void UpdateData()
         {
             // label text and indexed integer value for selected button
-            this.ReportIntegerState((uint)SegmentedSliderComponent.kSelected, currentValue);
+            this.ReportIntegerState((uint)ModularConstants.Value, currentValue);
             // The label may still be null if UpdateLabel was never called.
-            this.ReportStringState(LabelProp, labelText);
+            this.ReportStringState((uint)ModularConstants.Label, labelText);
             base.UpdateData();
         }
 
@@ -68,14 +68,14 @@ SegmentedSliderUiComponent: AUiComponent, IIntegerUpdateable, IUiComponentLabel,
         {
                 labelText = label.ToString();
                 // Send info.
-                this.ReportStringState(LabelProp, labelText);
+                this.ReportStringState((uint)ModularConstants.Label, labelText);
 
         }
 
         public void	UpdateValue(ushort  value)
         {
             currentValue = (uint)value;
-            this.ReportIntegerState((uint)SegmentedSliderComponent.kSelected, currentValue);
+            this.ReportIntegerState((uint)ModularConstants.Value, currentValue);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace Zenvatix.Ccd.SimplHost
 
     SelectorButtonUiComponent : AUiComponentButton, IIntegerUpdateable, IUiComponentLabel, IUiComponentString, IRegisterInitialSetup
     {
-        public override UiComponentType UiCpType { get { return UiComponentType.SelectorButton; } }
+        public override UiComponentType UiCpType { get { return UiComponentType.Selector; } }
         public SelectorButtonUiComponent()
         {
         }
@@ -52,9 +52,9 @@ namespace Zenvatix.Ccd.SimplHost
         public override void UpdateData()
         {
             // label text and indexed integer value for selected button
-            this.ReportStringState((uint)SelectorComponent.kValueString, currentString);
-            this.ReportStringState(LabelProp, labelText);
-            this.ReportIntegerState((uint)SelectorComponent.kValueNumeric, currentStringIndex);
+            this.ReportStringState((uint)ModularConstants.StringValue, currentString);
+            this.ReportStringState((uint)ModularConstants.Label, labelText);
+            this.ReportIntegerState((uint)ModularConstants.Value, currentStringIndex);
             base.UpdateData();
         }
 
@@ -63,7 +63,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
                 labelText = label.ToString();
                 // Send info.
-                this.ReportStringState(LabelProp, labelText);
+                this.ReportStringState((uint)ModularConstants.Label, labelText);
 
         }
 
@@ -81,7 +81,7 @@ namespace Zenvatix.Ccd.SimplHost
             // Stores the number as text, e.g. 2 becomes "2", not the matching entry from
             // AvailableValues.
             currentString = value.ToString();
-            this.ReportIntegerState((uint)SelectorComponent.kValueNumeric, (uint)value);
+            this.ReportIntegerState((uint)ModularConstants.Value, (uint)value);
         }
 
         public void UpdateIntegerValue(uint index, uint value)

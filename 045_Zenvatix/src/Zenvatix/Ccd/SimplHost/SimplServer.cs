@@ -142,116 +142,116 @@ namespace Zenvatix.Ccd.SimplHost
             {
                 // The device (Crestron Home) has requested the endpoint collection
 
-                case MessageId.EndpointQuery:
+                case MessageId.EndpointQueryMessage:
                     ErrorLog.Notice("{0}: Client '{1}' has requested the endpoint collection (current Hash 0x{2:X08})", "SIMPL Home Host", clientIndex, midaLio.EndpointRegistry.GetEndpointHash());
                     ProcessEndpointQueryMessage(msgWrapper, clientIndex);
                     break;
 
                 // The device has posted endpoint diagnostics request
 
-                case MessageId.EndptInfoQuery:
+                case MessageId.EndpointInfoQueryMessage:
                     ProcessEndpointInfoQueryMessage(msgWrapper, clientIndex);
                     break;
 
                 // The device has posted a binary value (customer defined)
 
-                case MessageId.BinaryState:
+                case MessageId.BinaryStateMessage:
                     ProcessBinaryUpdateMessage(msgWrapper);
                     break;
 
                 // The device has posted an integer value (customer defined)
 
-                case MessageId.IntegerValue:
+                case MessageId.IntegerValueMessage:
                     ProcessIntegerUpdateMessage(msgWrapper);
                     break;
 
                 // The device has posted a string value (customer defined)
 
-                case MessageId.StringValue:
+                case MessageId.StringValueMessage:
                     ProcessStringUpdateMessage(msgWrapper);
                     break;
 
                 // The device has posted an indexed binary value (customer defined)
 
-                case MessageId.IndexedBinaryState:
+                case MessageId.IndexedBinaryStateMessage:
                     ProcessIndexedBinaryUpdateMessage(msgWrapper);
                     break;
 
                 // The device has posted an indexed integer value (customer defined)
 
-                case MessageId.IndexedIntegerValue:
+                case MessageId.IndexedIntegerValueMessage:
                     ProcessIndexedIntegerUpdateMessage(msgWrapper);
                     break;
 
                 // The device has posted an indexed string value (customer defined)
 
-                case MessageId.IndexedStringValue:
+                case MessageId.IndexedStringValueMessage:
                     ProcessIndexedStringUpdateMessage(msgWrapper);
                     break;
 
                 // The device has posted a named binary value (customer defined)
 
-                case MessageId.NamedBinaryState:
+                case MessageId.NamedBinaryStateMessage:
                     ProcessNamedBinaryUpdateMessage(msgWrapper.InnerMessage as NamedBinaryStateMessage);
                     break;
 
                 // The device has posted a named integer value (customer defined)
 
-                case MessageId.NamedIntegerValue:
+                case MessageId.NamedIntegerValueMessage:
                     ProcessNamedIntegerUpdateMessage(msgWrapper.InnerMessage as NamedIntegerValueMessage);
                     break;
 
                 // The device has posted a named string value (customer defined)
 
-                case MessageId.NamedStringValue:
+                case MessageId.NamedStringValueMessage:
                     ProcessNamedStringUpdateMessage(msgWrapper.InnerMessage as NamedStringValueMessage);
                     break;
 
                 // The device has posted a named command (value and/or state)
 
-                case MessageId.NamedCommand:
+                case MessageId.NamedCommandMessage:
                     ProcessNamedValueMessage(msgWrapper.InnerMessage as NamedCommandMessage);
                     break;
 
                 // The device has posted area commands/states (SECURITY)
 
-                case MessageId.AreaValue:
+                case MessageId.AreaValueMessage:
                     ProcessAreaValueMessage(msgWrapper.InnerMessage as AreaValueMessage);
                     break;
 
                 // The device has posted zone commands/states (SECURITY)
 
-                case MessageId.ZoneValue:
+                case MessageId.ZoneValueMessage:
                     ProcessZoneValueMessage(msgWrapper.InnerMessage as ZoneValueMessage);
                     break;
 
                 // The device has posted a component binary value (Modular)
 
-                case MessageId.ComponentBinary:
+                case MessageId.ComponentBinaryMessage:
                     ProcessComponentBinaryUpdateMessage(msgWrapper.InnerMessage as ComponentBinaryMessage);
                     break;
 
                 // The device has posted a component integer value (Modular)
 
-                case MessageId.ComponentInteger:
+                case MessageId.ComponentIntegerMessage:
                     ProcessComponentIntegerUpdateMessage(msgWrapper.InnerMessage as ComponentIntegerMessage);
                     break;
 
                 // The device has posted a component string value (Modular)
 
-                case MessageId.ComponentString:
+                case MessageId.ComponentStringMessage:
                     ProcessComponentStringUpdateMessage(msgWrapper.InnerMessage as ComponentStringMessage);
                     break;
 
                 // The device has posted an action trigger request (Basic endpoint)
 
-                case MessageId.ActionTrigger:
+                case MessageId.ActionTriggerMessage:
                     ProcessActionTriggerMessage(msgWrapper.InnerMessage as ActionTriggerMessage);
                     break;
 
                 // The device has posted an rcb value
 
-                case MessageId.RcbValue:
+                case MessageId.RcbValueMessage:
                     ProcessRcbValueMessage(msgWrapper.InnerMessage as RcbValueMessage);
                     break;
 
@@ -559,7 +559,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.Heartbeat,
+                    InnerType = MessageId.HeartbeatMessage,
                     InnerMessage = new HeartbeatMessage() { EndpointHash = hash }
                 }
                 );
@@ -606,12 +606,12 @@ namespace Zenvatix.Ccd.SimplHost
                     {
                         UniqueId = endpt.UniqueId,
                         FriendlyName = endpt.FriendlyName,
-                        EpointType = (int)endpt.IsManager()
+                        EpointType = (int)endpt.GetEndpointType()
                     };
 
                     // Types with no case here, such as NvxMultiView, are still added to the list
                     // but with no type-specific info block.
-                    switch (endpt.IsManager())
+                    switch (endpt.GetEndpointType())
                     {
                         // Basic
 
@@ -661,7 +661,7 @@ namespace Zenvatix.Ccd.SimplHost
                             ei.LightInfo = ConfigLightInfo(endpt as LightEndpoint);
                             break;
 
-                        case SimplProtocol.Enums.EndpointType.SceneMgr:
+                        case SimplProtocol.Enums.EndpointType.SceneManager:
                             ei.SceneManagerInfo = ConfigSceneManagerInfo(endpt as SceneManagerEndpoint);
                             break;
 
@@ -693,7 +693,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             w = new MessageWrapper()
                     {
-                        InnerType = MessageId.EpCollection,
+                        InnerType = MessageId.EndpointCollectionMessage,
                         InnerMessage = m
                     };
 
@@ -781,7 +781,7 @@ namespace Zenvatix.Ccd.SimplHost
                     new PropertyInfoMessage()
                         {
                             PropertyName = property.ChildName,
-                            PropType = PropertyInfoMessage.PropertyType.Boolean
+                            PropType = PropertyInfoMessage.PropertyType.Binary
                         });
             
             else if (property is ScriptedIntegerProperty)
@@ -792,7 +792,7 @@ namespace Zenvatix.Ccd.SimplHost
                     new PropertyInfoMessage()
                         {
                             PropertyName = property.ChildName,
-                            PropType = PropertyInfoMessage.PropertyType.SignedInteger,
+                            PropType = PropertyInfoMessage.PropertyType.Integer,
                             RangeMin = (int)intProp.Min,
                             RangeMax = (int)intProp.Max,
                             RangeStep = (int)intProp.Step
@@ -838,7 +838,7 @@ namespace Zenvatix.Ccd.SimplHost
                 ScriptedObjectListProperty objList = property as ScriptedObjectListProperty;
 
                 // Each object list produces a class definition named after the child, holding its
-                // nested properties. The parent also gets an Object-typed property whose single
+                // nested properties. The parent also gets an ObjectList-typed property whose single
                 // list value refers to that class by the same name.
                 objInfo = new ClassInfoMessage()
                 {
@@ -856,7 +856,7 @@ namespace Zenvatix.Ccd.SimplHost
                     objPropInfo = new PropertyInfoMessage()
                                       {
                                           PropertyName = objList.ChildName,
-                                          PropType = PropertyInfoMessage.PropertyType.Object,
+                                          PropType = PropertyInfoMessage.PropertyType.ObjectList,
                                           ListValues = new List<string>() { objList.ChildName }
                                       });
             }
@@ -1116,7 +1116,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                     {
-                        InnerType = MessageId.EpCollection,
+                        InnerType = MessageId.EndpointCollectionMessage,
                         InnerMessage = new EndpointCollectionMessage()
                                         {
                                             Message = message,
@@ -1165,7 +1165,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.GenericUpdate,
+                    InnerType = MessageId.GenericUpdateMessage,
                     InnerMessage = guMsg
                 }
                 );
@@ -1345,7 +1345,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.GenericUpdate,
+                    InnerType = MessageId.GenericUpdateMessage,
                     InnerMessage = guMsg
                 }
                 );
@@ -1395,7 +1395,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.GenericUpdate,
+                    InnerType = MessageId.GenericUpdateMessage,
                     InnerMessage = guMsg
                 }
                 );
@@ -1442,7 +1442,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                                          {
-                                             InnerType = MessageId.GenericUpdate,
+                                             InnerType = MessageId.GenericUpdateMessage,
                                              InnerMessage = guMsg
                                          }
                 );
@@ -1558,7 +1558,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.GenericUpdate,
+                    InnerType = MessageId.GenericUpdateMessage,
                     InnerMessage = guMsg
                 }
                 );
@@ -1583,7 +1583,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                     {
-                        InnerType = MessageId.GenericUpdate,
+                        InnerType = MessageId.GenericUpdateMessage,
                         InnerMessage = guMsg
                     }
                 );
@@ -1608,7 +1608,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.GenericUpdate,
+                    InnerType = MessageId.GenericUpdateMessage,
                     InnerMessage = guMsg
                 }
                 );
@@ -1748,7 +1748,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.ScriptedUpdate,
+                    InnerType = MessageId.ScriptedUpdateMessage,
                     InnerMessage = scriptUpdateMsg
                 }
                 );
@@ -1775,7 +1775,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.GenericUpdate,
+                    InnerType = MessageId.GenericUpdateMessage,
                     InnerMessage = guMsg
                 }
                 );
@@ -1823,7 +1823,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.GenericUpdate,
+                    InnerType = MessageId.GenericUpdateMessage,
                     InnerMessage = guMsg
                 }
                 );
@@ -1846,7 +1846,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.GenericUpdate,
+                    InnerType = MessageId.GenericUpdateMessage,
                     InnerMessage = guMsg
                 }
                 );
@@ -1898,7 +1898,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                                         {
-                                            InnerType = MessageId.GenericUpdate,
+                                            InnerType = MessageId.GenericUpdateMessage,
                                             InnerMessage = guMsg
                                         }
                 );
@@ -1926,7 +1926,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                                          {
-                                             InnerType = MessageId.GenericUpdate,
+                                             InnerType = MessageId.GenericUpdateMessage,
                                              InnerMessage = guMsg
                                          }
                 );
@@ -1997,7 +1997,7 @@ namespace Zenvatix.Ccd.SimplHost
                 clientIndex,
                 new MessageWrapper()
                 {
-                    InnerType = MessageId.GenericUpdate,
+                    InnerType = MessageId.GenericUpdateMessage,
                     InnerMessage = guMsg
                 }
                 );
@@ -2030,7 +2030,7 @@ namespace Zenvatix.Ccd.SimplHost
             
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.BinaryState,
+                InnerType = MessageId.BinaryStateMessage,
                 InnerMessage = new ActionTriggerMessage()
                 {
                     UniqueId = epId,
@@ -2047,7 +2047,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
                                         {
-                                            InnerType = MessageId.BinaryState,
+                                            InnerType = MessageId.BinaryStateMessage,
                                             InnerMessage = new BinaryStateMessage()
                                                            {
                                                                UniqueId = epId,
@@ -2065,7 +2065,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.IntegerValue,
+                InnerType = MessageId.IntegerValueMessage,
                 InnerMessage = new IntegerValueMessage()
                 {
                     UniqueId = epId,
@@ -2083,7 +2083,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.StringValue,
+                InnerType = MessageId.StringValueMessage,
                 InnerMessage = new StringValueMessage()
                 {
                     UniqueId = epId,
@@ -2101,7 +2101,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.IndexedBinaryState,
+                InnerType = MessageId.IndexedBinaryStateMessage,
                 InnerMessage = new IndexedBinaryStateMessage()
                 {
                     UniqueId = epId,
@@ -2120,7 +2120,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.IndexedIntegerValue,
+                InnerType = MessageId.IndexedIntegerValueMessage,
                 InnerMessage = new IndexedIntegerValueMessage()
                 {
                     UniqueId = epId,
@@ -2139,7 +2139,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.IndexedStringValue,
+                InnerType = MessageId.IndexedStringValueMessage,
                 InnerMessage = new IndexedStringValueMessage()
                 {
                     UniqueId = epId,
@@ -2158,7 +2158,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.NamedBinaryState,
+                InnerType = MessageId.NamedBinaryStateMessage,
                 InnerMessage = new NamedBinaryStateMessage()
                 {
                     UniqueId = epId,
@@ -2176,7 +2176,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.NamedIntegerValue,
+                InnerType = MessageId.NamedIntegerValueMessage,
                 InnerMessage = new NamedIntegerValueMessage()
                 {
                     UniqueId = epId,
@@ -2194,7 +2194,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.NamedStringValue,
+                InnerType = MessageId.NamedStringValueMessage,
                 InnerMessage = new NamedStringValueMessage()
                 {
                     UniqueId = epId,
@@ -2212,7 +2212,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.ComponentBinary,
+                InnerType = MessageId.ComponentBinaryMessage,
                 InnerMessage = new ComponentBinaryMessage()
                 {
                     UniqueId = epId,
@@ -2232,7 +2232,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.ComponentInteger,
+                InnerType = MessageId.ComponentIntegerMessage,
                 InnerMessage = new ComponentIntegerMessage()
                 {
                     UniqueId = epId,
@@ -2252,7 +2252,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.ComponentString,
+                InnerType = MessageId.ComponentStringMessage,
                 InnerMessage = new ComponentStringMessage()
                 {
                     UniqueId = epId,
@@ -2272,7 +2272,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.RcbValue,
+                InnerType = MessageId.RcbValueMessage,
                 InnerMessage = new RcbValueMessage()
                 {
                     UniqueId = epId,

@@ -29,7 +29,7 @@ namespace Zenvatix.Ccd.SimplHost
 
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.Slider_Vertical; }
+            get { return UiComponentType.Slider; }
         }
 
         public void RegisterSetup(ushort valMin, ushort valMax, ushort valStep)

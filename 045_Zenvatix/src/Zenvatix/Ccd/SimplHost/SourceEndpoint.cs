@@ -80,7 +80,7 @@ namespace Zenvatix.Ccd.SimplHost
 		public SPlusEmptyDelegate VolumeReleaseTriggered { get; set; }
 		public SPlusIntegerDelegate VolumeChanged { get; set; }
 
-		internal override EndpointType IsManager() { return EndpointType.Source; }
+		internal override EndpointType GetEndpointType() { return EndpointType.Source; }
 		
 		/// <summary>
 		/// Returns the live list rather than a copy, so later RegisterSupported calls show up
@@ -171,12 +171,12 @@ namespace Zenvatix.Ccd.SimplHost
                 case SourceConstants.ColourButtonRed: ReportEventBinary(ColourButtonRedTriggered); break;
                 case SourceConstants.ColourButtonYellow: ReportEventBinary(ColourButtonYellowTriggered); break;
                 case SourceConstants.Dash: ReportEventBinary(DashTriggered); break;
-                case SourceConstants.Dvr: ReportEventBinary(DvrTriggered); break;
+                case SourceConstants.DVR: ReportEventBinary(DvrTriggered); break;
                 case SourceConstants.Enter: ReportEventBinary(EnterTriggered); break;
-                case SourceConstants.ExitTextEdit: ReportEventBinary(ExitTriggered); break;
+                case SourceConstants.Exit: ReportEventBinary(ExitTriggered); break;
                 case SourceConstants.ForwardScan: ReportEventBinary(ForwardScanTriggered); break;
                 case SourceConstants.ForwardSkip: ReportEventBinary(ForwardSkipTriggered); break;
-                case SourceConstants.GuideOption: ReportEventBinary(GuideTriggered); break;
+                case SourceConstants.Guide: ReportEventBinary(GuideTriggered); break;
                 case SourceConstants.Home: ReportEventBinary(HomeTriggered); break;
                 case SourceConstants.Info: ReportEventBinary(InfoTriggered); break;
                 case SourceConstants.Last: ReportEventBinary(LastTriggered); break;
@@ -185,15 +185,15 @@ namespace Zenvatix.Ccd.SimplHost
                 case SourceConstants.Play: ReportEventBinary(PlayTriggered); break;
                 case SourceConstants.Select: ReportEventBinary(SelectTriggered); break;                
                 case SourceConstants.Stop: ReportEventBinary(StopTriggered); break;
-                case SourceConstants.NavigationUp: ReportEventBinary(ArrowKeyUpTriggered); break;
-                case SourceConstants.NavigationDown: ReportEventBinary(ArrowKeyDownTriggered); break;
-                case SourceConstants.NavigationLeft: ReportEventBinary(ArrowKeyLeftTriggered); break;
-                case SourceConstants.NavigationRight: ReportEventBinary(ArrowKeyRightTriggered); break;
-                case SourceConstants.NavigationUpPress: ReportEventBinary(ArrowKeyUpPressTriggered); break;
-                case SourceConstants.NavigationDownPress: ReportEventBinary(ArrowKeyDownPressTriggered); break;
-                case SourceConstants.NavigationLeftPress: ReportEventBinary(ArrowKeyLeftPressTriggered); break;
-                case SourceConstants.NavigationRightPress: ReportEventBinary(ArrowKeyRightPressTriggered); break;
-                case SourceConstants.NavigationRelease: ReportEventBinary(ArrowKeyReleaseTriggered); break;
+                case SourceConstants.ArrowUp: ReportEventBinary(ArrowKeyUpTriggered); break;
+                case SourceConstants.ArrowDown: ReportEventBinary(ArrowKeyDownTriggered); break;
+                case SourceConstants.ArrowLeft: ReportEventBinary(ArrowKeyLeftTriggered); break;
+                case SourceConstants.ArrowRight: ReportEventBinary(ArrowKeyRightTriggered); break;
+                case SourceConstants.ArrowUpPress: ReportEventBinary(ArrowKeyUpPressTriggered); break;
+                case SourceConstants.ArrowDownPress: ReportEventBinary(ArrowKeyDownPressTriggered); break;
+                case SourceConstants.ArrowLeftPress: ReportEventBinary(ArrowKeyLeftPressTriggered); break;
+                case SourceConstants.ArrowRightPress: ReportEventBinary(ArrowKeyRightPressTriggered); break;
+                case SourceConstants.ArrowKeyRelease: ReportEventBinary(ArrowKeyReleaseTriggered); break;
                 case SourceConstants.PageDown: ReportEventBinary(PageDownTriggered); break;
                 case SourceConstants.PageDownPress: ReportEventBinary(PageDownPressTriggered); break;
                 case SourceConstants.PageRelease: ReportEventBinary(PageReleaseTriggered); break;
@@ -202,8 +202,8 @@ namespace Zenvatix.Ccd.SimplHost
                 case SourceConstants.Pause: ReportEventBinary(PauseTriggered); break;
                 // Power state goes out through the integer overload that maps a bool to 1 or 0.
                 // Toggle, on the next line, is a separate argument-less event.
-                case SourceConstants.PowerOn_Sat: ReportEventInteger(PowerStateChanged, state); break;
-                case SourceConstants.PowerOff_Tog: ReportEventBinary(PowerToggleTriggered); break;
+                case SourceConstants.Power: ReportEventInteger(PowerStateChanged, state); break;
+                case SourceConstants.PowerToggled: ReportEventBinary(PowerToggleTriggered); break;
                 case SourceConstants.Record: ReportEventBinary(RecordTriggered); break;
                 case SourceConstants.Replay: ReportEventBinary(ReplayTriggered); break;
                 case SourceConstants.ReverseScan: ReportEventBinary(ReverseScanTriggered); break;
@@ -213,8 +213,8 @@ namespace Zenvatix.Ccd.SimplHost
                 case SourceConstants.VolumeRelease: ReportEventBinary(VolumeReleaseTriggered); break;
                 // Mute follows the same split as power: a state-change event here and a toggle
                 // event on the next line.
-                case SourceConstants.VolumeMuteOn_Sat: ReportEventInteger(MuteStateChanged, state); break;
-                case SourceConstants.VolumeMuteOff_Tog: ReportEventBinary(MuteToggleTriggered); break;
+                case SourceConstants.MuteSet: ReportEventInteger(MuteStateChanged, state); break;
+                case SourceConstants.MuteToggled: ReportEventBinary(MuteToggleTriggered); break;
             }
         }
         #endregion
@@ -230,8 +230,8 @@ namespace Zenvatix.Ccd.SimplHost
             // received, with no rescaling.
             switch ((SourceConstants)index)
             {
-                case SourceConstants.KeyPadNumbers: ReportEventInteger(KeypadNumberTriggered, value); break;
-                case SourceConstants.VolumeLevelFb: ReportEventInteger(VolumeChanged, value); break;
+                case SourceConstants.KeypadNumber: ReportEventInteger(KeypadNumberTriggered, value); break;
+                case SourceConstants.VolumeSet: ReportEventInteger(VolumeChanged, value); break;
             }
             
         }
@@ -246,7 +246,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             switch ((SourceConstants)index)
             {
-                case SourceConstants.KeyData:
+                case SourceConstants.SetChannel:
 
                     // Each character that Char.IsNumber accepts fires its own event, in string
                     // order. For example, "12" fires 1 and then 2. Other characters are skipped,

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Zenvatix.Ccd.SimplHome.Devices;
 using Crestron.SimplSharp;
 using Zenvatix.Ccd.SimplProtocol.Enums;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHost
 {
@@ -261,7 +262,7 @@ namespace Zenvatix.Ccd.SimplHost
 		internal void SetRsLwLabel(string value) { RsLwLabel = value; }
 		#endregion analog_scalers utility methods
 
-		internal override EndpointType IsManager()
+		internal override EndpointType GetEndpointType()
 		{
 			return EndpointType.Tstat;
 		}
@@ -334,13 +335,13 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			// Only a state of exactly 1 is sent as true; 0 and every other value are sent as
 			// false.
-			EndpointRegistry.GetHost().SendBinaryState(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.FLOORTOGGLE,(state == 1));
+			EndpointRegistry.GetHost().SendBinaryState(this.InstanceId,this.UniqueId,(uint)TstatConstants.FloorState,(state == 1));
 		}
 
 		public void UpdateHumState (ushort state)
 		{
 			// Only a state of exactly 1 counts as on; any other value is sent as off.
-			EndpointRegistry.GetHost().SendBinaryState(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.HUMIDITYTOGGLE,(state == 1));
+			EndpointRegistry.GetHost().SendBinaryState(this.InstanceId,this.UniqueId,(uint)TstatConstants.HumidityState,(state == 1));
 		}
 
 		/// <summary>
@@ -350,30 +351,30 @@ namespace Zenvatix.Ccd.SimplHost
 		public void UpdateRoomTemp (ushort value)
 		{
 			SetRoomTemp(value);
-			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.AMBIENTTEMP,value);
+			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatConstants.RoomTemp,value);
 		}
 
 		public void UpdateHumValue (ushort value)
 		{
-			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.HUMIDITYVALUE,value);
+			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatConstants.HumValue,value);
 		}
 
 		public void UpdateMode(ushort value)
 		{
 			SetMode((TstatMode)value);
-			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.MODE,value);
+			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatConstants.Mode,value);
 		}
 
 		public void UpdateFan(ushort value)
 		{
 			SetFan((TstatFan)value);
-			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.FAN,value);
+			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatConstants.Fan,value);
 		}
 
 		public void UpdateSchedule(ushort value)
 		{
 			SetSchedule((TstatSchedule)value);
-			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.SCHEDULE,value);
+			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatConstants.Schedule,value);
 		}
 
 		/// <summary>
@@ -385,17 +386,17 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			switch ((TstatMode)mode)
 			{
-				case TstatMode.Heat:
+				case TstatMode.ModeHeat:
 					SetHeatSetPoint(tempX10);
-					EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.HEATSETPOINT,tempX10);
+					EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatConstants.HeatPoint,tempX10);
 					break;
-				case TstatMode.Cool:
+				case TstatMode.ModeCool:
 					SetCoolSetPoint(tempX10);
-					EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.COOLSETPOINT,tempX10);
+					EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatConstants.CoolPoint,tempX10);
 					break;
-				case TstatMode.Auto:
+				case TstatMode.ModeAuto:
 					SetAutoSetPoint(tempX10);
-					EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.AUTOSETPOINT,tempX10);
+					EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatConstants.AutoPoint,tempX10);
 					break;
 			}
 		}
@@ -403,7 +404,7 @@ namespace Zenvatix.Ccd.SimplHost
 		public void UpdateDemandState(ushort value)
 		{
 			SetDemandLevel(value);
-			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatEndpointData.DEMANDSTATE,value);
+			EndpointRegistry.GetHost().SendIntegerValue(this.InstanceId,this.UniqueId,(uint)TstatConstants.DemandState,value);
 		}
 
 		public void UpdateBoostIcon(SimplSharpString value)
@@ -411,22 +412,22 @@ namespace Zenvatix.Ccd.SimplHost
 			SetBoostIcon(value.ToString());
 			// The string is sent through the getter after it is stored, so the host always
 			// receives exactly the cached value.
-			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (uint)TstatEndpointData.BOOSTICON, GetBoostIcon());
+			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (uint)TstatConstants.BoostIcon, GetBoostIcon());
 		}
 
 		public void UpdateTileStatus(SimplSharpString value)
 		{
 			SetTileStatus(value.ToString());
-			// The tile status is sent on the DISPLAYSTATUS index.
-			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (uint)TstatEndpointData.DISPLAYSTATUS, GetTileStatus());
+			// The tile status is sent on the TileStatus index.
+			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (uint)TstatConstants.TileStatus, GetTileStatus());
 		}
 
 		public void UpdateTstatStatus(SimplSharpString value)
 		{
 			SetTstatStatus(value.ToString());
-			// The thermostat status is sent on the ROOMNAV index, not on a status index of its
-			// own.
-			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (uint)TstatEndpointData.ROOMNAV, GetTstatStatus());
+			// The thermostat status is sent on the TstatStatus index, the same index the update
+			// snapshot uses for it.
+			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (uint)TstatConstants.TstatStatus, GetTstatStatus());
 		}
 
 		public void UpdateModeLabel(SimplSharpString value)
@@ -434,37 +435,37 @@ namespace Zenvatix.Ccd.SimplHost
 			SetModeLabel(value.ToString());
 			// The label indexes are cast to byte rather than uint, so any index above 255 would be
 			// truncated before it is sent.
-			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatEndpointData.MODELABEL, GetModeLabel());
+			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatConstants.ModeLabel, GetModeLabel());
 		}
 
 		public void UpdateFanLabel(SimplSharpString value)
 		{
 			SetFanLabel(value.ToString());
-			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatEndpointData.FANLABEL, GetFanLabel());
+			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatConstants.FanLabel, GetFanLabel());
 		}
 
 		public void UpdateScheduleLabel(SimplSharpString value)
 		{
 			SetScheduleLabel(value.ToString());
-			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatEndpointData.SCHEDULELABEL, GetScheduleLabel());
+			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatConstants.ScheduleLabel, GetScheduleLabel());
 		}
 
 		public void UpdateToggleOneLabel(SimplSharpString value)
 		{
 			SetToggleOneLabel(value.ToString());
-			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatEndpointData.TOGGLEONELABEL, GetToggleOneLabel());
+			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatConstants.ToggleOneLabel, GetToggleOneLabel());
 		}
 
 		public void UpdateToggleTwoLabel(SimplSharpString value)
 		{
 			SetToggleTwoLabel(value.ToString());
-			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatEndpointData.TOGGLETWOLABEL, GetToggleTwoLabel());
+			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatConstants.ToggleTwoLabel, GetToggleTwoLabel());
 		}
 
 		public void UpdateRsLwLabel(SimplSharpString value)
 		{
 			SetRsLwLabel(value.ToString());
-			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatEndpointData.RSLWLABEL, GetRsLwLabel());
+			EndpointRegistry.GetHost().SendStringValue(this.InstanceId, this.UniqueId, (byte)TstatConstants.RaiseLowerLabel, GetRsLwLabel());
 		}
 		#endregion Update Functions
 
@@ -482,13 +483,13 @@ namespace Zenvatix.Ccd.SimplHost
 			{
 				// Case labels use byte casts, so these enum values must fit in a byte to match the
 				// uint index.
-				case (byte)TstatEndpointData.BOOSTTRIGGER:
+				case (byte)TstatConstants.BoostState:
 					FireEventIfListening(BoostTriggered, stateUshort);
 					break;
-				case (byte)TstatEndpointData.FLOORTOGGLE:
+				case (byte)TstatConstants.FloorState:
 					FireEventIfListening(FloorToggleStateChanged, stateUshort);
 					break;
-				case (byte)TstatEndpointData.HUMIDITYTOGGLE:
+				case (byte)TstatConstants.HumidityState:
 					FireEventIfListening(HumToggleStateChanged, stateUshort);
 					break;
 				default:
@@ -505,25 +506,25 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			switch (index)
 			{
-				case (byte)TstatEndpointData.MODE:
+				case (byte)TstatConstants.Mode:
 					FireEventIfListening(StatModeRequested, value);
 					break;
-				case (byte)TstatEndpointData.FAN:
+				case (byte)TstatConstants.Fan:
 					FireEventIfListening(StatFanRequested, value);
 					break;
-				case (byte)TstatEndpointData.SCHEDULE:
+				case (byte)TstatConstants.Schedule:
 					FireEventIfListening(StatScheduleRequested, value);
 					break;
-				case (byte)TstatEndpointData.HEATSETPOINT:
+				case (byte)TstatConstants.HeatPoint:
 					FireEventIfListening(HeatSetPointValueRequested, value);
 					break;
-				case (byte)TstatEndpointData.COOLSETPOINT:
+				case (byte)TstatConstants.CoolPoint:
 					FireEventIfListening(CoolSetPointValueRequested, value);
 					break;
-				case (byte)TstatEndpointData.AUTOSETPOINT:
+				case (byte)TstatConstants.AutoPoint:
 					FireEventIfListening(AutoSetPointValueRequested, value);
 					break;
-				case (byte)TstatEndpointData.HUMIDITYVALUE:
+				case (byte)TstatConstants.HumValue:
 					FireEventIfListening(HumValueChanged, value);
 					break;
 				default:

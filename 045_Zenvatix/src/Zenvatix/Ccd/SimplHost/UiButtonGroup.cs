@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Zenvatix.Ccd.SimplProtocol.Messages;
 using System.Text.RegularExpressions;
 using Zenvatix.Ccd.SimplProtocol.Enums;
+using Crestron.SimplSharp;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHost
 {
@@ -34,7 +36,7 @@ namespace Zenvatix.Ccd.SimplHost
 			parentIdRef = s.Remove(s.LastIndexOf('.'), s.Length - s.LastIndexOf('.'));
 			ParentIdRef = Regex.Replace(parentIdRef, "[^0-9]", string.Empty);
 
-			List<Zenvatix.Ccd.SimplHost.Orphanages.IParent> parents = OrphanageHolder.Instance.Parents() as List<Zenvatix.Ccd.SimplHost.Orphanages.IParent>;
+			List<Zenvatix.Ccd.SimplHost.Orphanages.IParent> parents = OrphanageHolder.Instance.GetParents() as List<Zenvatix.Ccd.SimplHost.Orphanages.IParent>;
 
 			foreach (var parent in parents)
 			{

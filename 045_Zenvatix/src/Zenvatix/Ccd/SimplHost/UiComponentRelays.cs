@@ -34,7 +34,7 @@ namespace Zenvatix.Ccd.SimplHost
         /// </summary>
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.StatusButtonUI; }
+            get { return UiComponentType.StatusButton; }
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace Zenvatix.Ccd.SimplHost
 
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.StatusNavUI; }
+            get { return UiComponentType.StatusNav; }
         }
 
         public string Icon
@@ -237,7 +237,7 @@ namespace Zenvatix.Ccd.SimplHost
         /// </summary>
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.SubheaderUI; }
+            get { return UiComponentType.Subheader; }
         }
 
         public override void UpdateData()
@@ -275,7 +275,7 @@ namespace Zenvatix.Ccd.SimplHost
         /// </summary>
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.TextDisplayUI; }
+            get { return UiComponentType.TextDisplay; }
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace Zenvatix.Ccd.SimplHost
         /// </summary>
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.TextEntryUI; }
+            get { return UiComponentType.TextEntry; }
         }
 
         #endregion
@@ -504,7 +504,7 @@ namespace Zenvatix.Ccd.SimplHost
         /// </summary>
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.ThermostatUI; }
+            get { return UiComponentType.ThermostatControl; }
         }
 
         #endregion
@@ -763,7 +763,7 @@ namespace Zenvatix.Ccd.SimplHost
         /// </summary>
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.TogglebuttonUI; }
+            get { return UiComponentType.ToggleButton; }
         }
 
         /// <summary>
@@ -914,7 +914,7 @@ namespace Zenvatix.Ccd.SimplHost
         /// </summary>
         public override UiComponentType UiCpType
         {
-            get { return UiComponentType.SwitchlevelUI; }
+            get { return UiComponentType.ToggleSlider; }
         }
         #endregion
 

@@ -5,6 +5,8 @@ using System.Text.RegularExpressions;
 
 using Zenvatix.Ccd.SimplProtocol.Messages;
 using Zenvatix.Ccd.SimplProtocol.Enums;
+using Crestron.SimplSharp;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHost
 {
@@ -28,7 +30,7 @@ namespace Zenvatix.Ccd.SimplHost
 			s = s.Remove(s.LastIndexOf('.'), s.Length - s.LastIndexOf('.'));
 			ParentIdRef = Regex.Replace(s, "[^0-9]", string.Empty);
 
-			List<Zenvatix.Ccd.SimplHost.Orphanages.IParent> parents = OrphanageHolder.Instance.Parents() as List<Zenvatix.Ccd.SimplHost.Orphanages.IParent>;
+			List<Zenvatix.Ccd.SimplHost.Orphanages.IParent> parents = OrphanageHolder.Instance.GetParents() as List<Zenvatix.Ccd.SimplHost.Orphanages.IParent>;
 
 			// Counts the matching layouts so the warnings below can report none or more than one.
 			// ParentIdRef keeps the last match.

@@ -69,7 +69,7 @@ namespace Zenvatix.Ccd.SimplHost
             set => _showInModal = value;
         }
 
-        public UiComponentType UiCpType => UiComponentType.UiLayout;
+        public UiComponentType UiCpType => UiComponentType.Layout;
 
         public int ChildCount => Components.Count;
 

@@ -17,10 +17,10 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.Entry
         public SPlusIntegerDelegate StateChanged { get; set; }
 
         /// <inheritdoc />
-        internal override Enums.EndpointType ComponentType => Enums.EndpointType.Entry;
+        internal override Enums.EndpointType GetEndpointType() => Enums.EndpointType.Entry;
 
         /// <inheritdoc />
-        internal override bool IsManager => true;
+        internal override bool IsManager() => true;
 
         public ushort EntryType { get; set; }
         public void SetType(ushort type)

@@ -199,10 +199,10 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.Light
         #endregion
 
         /// <inheritdoc />
-        internal override Enums.EndpointType ComponentType => Enums.EndpointType.Light;
+        internal override Enums.EndpointType GetEndpointType() => Enums.EndpointType.Light;
 
         /// <inheritdoc />
-        internal override bool IsManager => true;
+        internal override bool IsManager() => true;
 
         /// <inheritdoc />
         public void SetType(ushort type)

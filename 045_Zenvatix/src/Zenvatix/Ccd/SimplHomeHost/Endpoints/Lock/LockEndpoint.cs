@@ -42,10 +42,10 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.Lock
         public SPlusIntegerDelegate VolumeChanged { get; set; }
 
         /// <inheritdoc />
-        internal override Enums.EndpointType ComponentType => Enums.EndpointType.Lock;
+        internal override Enums.EndpointType GetEndpointType() => Enums.EndpointType.Lock;
 
         /// <inheritdoc />
-        internal override bool IsManager => true;
+        internal override bool IsManager() => true;
 
         private uint _attemptLimit;
         internal uint GetPinAttempts()

@@ -75,7 +75,7 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.NvxMultiView
         internal ushort textLocation;
 
         /// <inheritdoc />
-        internal override Enums.EndpointType ComponentType => Enums.EndpointType.NvxMultiViewLayout;
+        internal override Enums.EndpointType GetEndpointType() => Enums.EndpointType.NvxMultiViewLayout;
 
         public void WindowSourceFb(ushort window, ushort source)
         {

@@ -1,6 +1,7 @@
 using Zenvatix.Ccd.SimplHome.Devices;
 using Zenvatix.Ccd.SimplHost;
 using Zenvatix.Ccd.SimplProtocol.Enums;
+using Zenvatix.Ccd.SimplProtocol.Enums.Message_Constants;
 
 namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.NvxMultiView
 {
@@ -22,18 +23,18 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.NvxMultiView
 
         internal override EndpointType GetEndpointType()
         {
-            return EndpointType.NvxMultiViewSource;
+            return EndpointType.NvxMultiViewSwitcher;
         }
 
         public void UpdateBinaryState(uint index, bool state)
         {            
             switch (index)
             {
-                case (uint)NvxMultiViewSourceConstants.TvRequired:
+                case (uint)NvxMultiViewConstants.TVRequired:
                     // True becomes 1 and false becomes 0 on the S+ side.
                     Call(TvRequiredChanged, state);
                     break;
-                case (uint)NvxMultiViewSourceConstants.Mute:
+                case (uint)NvxMultiViewConstants.Mute:
                     Call(MuteStateChanged, state);
                     break;
             }
@@ -41,7 +42,7 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.NvxMultiView
 
         public void UpdateIntegerValue(uint index, uint value)
         {
-            if (index == (uint)NvxMultiViewSourceConstants.Volume)
+            if (index == (uint)NvxMultiViewConstants.VolumeSet)
             {
                 // The uint value is truncated to ushort, so anything over 65535 wraps (65536
                 // arrives as 0).
@@ -53,11 +54,11 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.NvxMultiView
         {
             switch (cmdIndex)
             {
-                case (uint)NvxMultiViewSourceConstants.Audio:
+                case (uint)NvxMultiViewConstants.AudioSet:
                     Call(AudioChanged, index, value);
                     break;
-                case (uint)NvxMultiViewSourceConstants.Window1:
-                    // Only the Window1 command is forwarded; the window number travels in index,
+                case (uint)NvxMultiViewConstants.WindowSet:
+                    // Only the WindowSet command is forwarded; the window number travels in index,
                     // as given by the host.
                     Call(WindowChanged, index, value);
                     break;

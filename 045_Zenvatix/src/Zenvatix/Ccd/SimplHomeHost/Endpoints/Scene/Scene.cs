@@ -7,6 +7,7 @@ using Zenvatix.Ccd.SimplHost.Orphanages;
 using Zenvatix.Ccd.SimplProtocol.Enums;
 using Zenvatix.Ccd.SimplProtocol.Messages;
 using Zenvatix.Ccd.SimplProtocol.Enums.Message_Constants;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.Scene
 {    

@@ -6,6 +6,7 @@ using Zenvatix.Ccd.SimplHost.Orphanages;
 using Zenvatix.Ccd.SimplProtocol.Enums;
 using Zenvatix.Ccd.SimplProtocol.Enums.Message_Constants;
 using Zenvatix.Ccd.SimplProtocol.Messages;
+using midaLio;
 
 namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.Scene
 {
@@ -23,7 +24,7 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.Scene
 
         internal override EndpointType GetEndpointType()
         {
-            return EndpointType.SceneManagerEndpoint;
+            return EndpointType.SceneManager;
         }
 
         internal override bool IsManager()
@@ -44,7 +45,7 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.Scene
             // Names not adopted are ignored, so a scene rejected as a duplicate never reports.
             if (Scenes.ContainsKey(sceneName))
             {
-                uint act = isActive ? (uint)SceneConstants.Activated : (uint)SceneConstants.Deactivated;
+                uint act = isActive ? (uint)SceneConstants.ActivateScene : (uint)SceneConstants.DeactivateScene;
 
                 EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, act, sceneName);
             }
@@ -98,10 +99,10 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.Scene
 
             switch ((SceneConstants)index)
             {
-                case SceneConstants.Activate:
+                case SceneConstants.ActivateScene:
                     s.InvokeActivate();
                     break;
-                case SceneConstants.Deactivate:
+                case SceneConstants.DeactivateScene:
                     s.InvokeDeactivate();
                     break;
             }
