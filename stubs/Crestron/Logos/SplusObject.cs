@@ -1,7 +1,7 @@
 // Stand-in for the processor runtime's S+ module base (Crestron.Logos.SplusObjects.SplusObject)
 // and its small companions. The host side (a program or test) creates a module, calls
-// Initialize(), sets its parameters, calls FunctionMain(null), then drives its inputs and
-// watches OutputChanged.
+// LogosSplusInitialize(), sets its parameters, calls LogosSimplSharpInitialize() and
+// FunctionMain(null), then drives its inputs and watches OutputChanged.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -73,13 +73,11 @@ namespace Crestron.Logos.SplusObjects
 
         public virtual object FunctionMain(object __obj__) { return __obj__; }
 
-        /// <summary>What the program does when it creates the module: builds its signals and its SIMPL#
-        /// objects. Parameters can be set after this and before FunctionMain(null).</summary>
-        public void Initialize()
+        /// <summary>Finds the signals by their field names once the module has built them (LogosSplusInitialize).</summary>
+        private void NameSignals()
         {
-            LogosSplusInitialize();
-            LogosSimplSharpInitialize();
-            LogosSplusFinalizeInitialize();
+            if (_signalsByName.Count > 0)
+                return;
             for (Type type = GetType(); type != typeof(SplusObject); type = type.BaseType)
             {
                 foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -108,9 +106,10 @@ namespace Crestron.Logos.SplusObjects
             _signalNames[signal] = name;
         }
 
-        /// <summary>The module's signal of that field name ("TURNON", "KEYPAD[3]"), found after Initialize().</summary>
+        /// <summary>The module's signal of that field name ("TURNON", "KEYPAD[3]"), found after LogosSplusInitialize().</summary>
         public T GetSignal<T>(string name) where T : class
         {
+            NameSignals();
             object signal;
             if (!_signalsByName.TryGetValue(name, out signal) || !(signal is T))
                 throw new ArgumentException(string.Format("{0} has no {1} named '{2}'", GetType().Name, typeof(T).Name, name));
@@ -120,6 +119,7 @@ namespace Crestron.Logos.SplusObjects
         /// <summary>The field name of one of the module's signals, or null.</summary>
         public string GetSignalName(object signal)
         {
+            NameSignals();
             string name;
             return _signalNames.TryGetValue(signal, out name) ? name : null;
         }
