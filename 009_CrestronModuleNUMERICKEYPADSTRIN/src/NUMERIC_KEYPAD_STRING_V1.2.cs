@@ -439,7 +439,8 @@ object STRINGINFULL_OnChange_7(Object __EventInfo__)
     }
     
 /// <summary>
-/// Attached to STRINGINCHARACTER but does nothing beyond the standard handler setup.
+/// Adds the given character to the end of the text, then refreshes DISPLAY_NOT_EMPTY and DISPLAY
+/// to match.
 /// </summary>
 object STRINGINCHARACTER_OnChange_8(Object __EventInfo__)
 
@@ -448,7 +449,9 @@ object STRINGINCHARACTER_OnChange_8(Object __EventInfo__)
     try
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-        
+        _SplusNVRAM.DISPLAYTEMP  .UpdateValue ( _SplusNVRAM.DISPLAYTEMP + STRINGINCHARACTER  ) ; 
+        DISPLAY_NOT_EMPTY.Value  = (ushort) ( Functions.BoolToInt (Functions.Length( _SplusNVRAM.DISPLAYTEMP ) != 0) ) ; 
+        DISPLAY  .UpdateValue ( _SplusNVRAM.DISPLAYTEMP  ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
