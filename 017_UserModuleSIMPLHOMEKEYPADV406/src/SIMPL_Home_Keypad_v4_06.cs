@@ -623,7 +623,7 @@ namespace UserModule_SIMPL_HOME_KEYPAD_V4_06
         
         
         #region Event Handler for an analog change
-        object TILEICON_OnChange_6 ( object __EventInfo__ )
+        object SECONDARYTILEICON_OnChange_6 ( object __EventInfo__ )
         
             { 
             Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
@@ -633,7 +633,7 @@ namespace UserModule_SIMPL_HOME_KEYPAD_V4_06
                 
                 
                 __context__.SourceCodeLine = 335;
-                G_EP . UpdateTileIcon ( TILEICON . ToSimplSharpString ( ) ) ; 
+                G_EP . UpdateSecIcon ( SECONDARYTILEICON . ToSimplSharpString ( ) ) ; 
                 
                 
             }
@@ -1023,7 +1023,7 @@ namespace UserModule_SIMPL_HOME_KEYPAD_V4_06
                 
             TILEICON.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( TILEICON_OnChange_4, false ) );
             TILESTATUS.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( TILESTATUS_OnChange_5, false ) );
-            TILEICON.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( TILEICON_OnChange_6, false ) );
+            SECONDARYTILEICON.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( SECONDARYTILEICON_OnChange_6, false ) );
             TEXTDISPLAYHEADER.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( TEXTDISPLAYHEADER_OnChange_7, false ) );
             TEXTDISPLAYONE.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( TEXTDISPLAYONE_OnChange_8, false ) );
             TEXTDISPLAYTWO.OnSerialChange.Add( new Crestron.Logos.SplusObjects.InputChangeHandlerWrapper( TEXTDISPLAYTWO_OnChange_9, false ) );

@@ -1,8 +1,6 @@
 using System;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using Crestron.Logos.SplusLibrary;
-using Zenvatix.Ccd.SimplHost;
 
 
 namespace UserModule_SIMPL_HOME_MODULAR___LAYOUT_V4_06

@@ -55,6 +55,11 @@ namespace Zenvatix.Ccd.SimplHost
         /// the same value twice leaves two entries.
         /// </summary>
         private List<int> _supportedProperties = new List<int>();
+        /// <summary>
+        /// The last state sent on each binary join and integer index, for the info query reply.
+        /// </summary>
+        internal Dictionary<uint, bool> BinaryStates = new Dictionary<uint, bool>();
+        internal Dictionary<uint, uint> IntegerValues = new Dictionary<uint, uint>();
 
         public AvReceiverEndpoint()
         {
@@ -219,6 +224,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             JalriNex.LogDebugIf(_debug, "AvReceiverEndpoint", "UpdatePower", "State {0}", state);
             var powerState = state == 1;
+            BinaryStates[(uint)RecBinaryJoins.Behaviours_PowerOn] = powerState;
             EndpointRegistry.GetHost().SendBinaryState(InstanceId, UniqueId, (uint)RecBinaryJoins.Behaviours_PowerOn, powerState);
         }
 
@@ -229,6 +235,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             JalriNex.LogDebugIf(_debug, "AvReceiverEndpoint", "UpdateMute", "State {0}", state);
             var muteState = state == 1;
+            BinaryStates[(uint)RecBinaryJoins.Behaviours_Mute] = muteState;
             EndpointRegistry.GetHost().SendBinaryState(InstanceId, UniqueId, (uint)RecBinaryJoins.Behaviours_Mute, muteState);
         }
 
@@ -239,6 +246,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             JalriNex.LogDebugIf(_debug, "AvReceiverEndpoint", "UpdateLoudness", "State {0}", state);
             var muteState = state == 1;
+            BinaryStates[(uint)RecBinaryJoins.Loudness_LoudnessOn] = muteState;
             EndpointRegistry.GetHost().SendBinaryState(InstanceId, UniqueId, (uint)RecBinaryJoins.Loudness_LoudnessOn, muteState);
         }
 
@@ -252,6 +260,7 @@ namespace Zenvatix.Ccd.SimplHost
             if (value != 0)
                 smpValue = (uint)((value - 1) * 50) + 1;
             JalriNex.LogDebugIf(_debug, "AvReceiverEndpoint", "UpdateSurroundMode", "value {0}", value);
+            IntegerValues[(uint)RecProperties.SurroundMode] = smpValue;
             EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, (uint)RecProperties.SurroundMode, smpValue);
         }
 
@@ -259,6 +268,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             JalriNex.LogDebugIf(_debug, "AvReceiverEndpoint", "UpdateAudioInputSource", "value {0}", value);
             uint smpValue = value;
+            IntegerValues[(uint)RecIntProps.AudioInput] = smpValue;
             EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, (uint)RecIntProps.AudioInput, smpValue);
         }
 
@@ -266,6 +276,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             JalriNex.LogDebugIf(_debug, "AvReceiverEndpoint", "UpdateVideoInputSource", "value {0}", value);
             uint smpValue = value;
+            IntegerValues[(uint)RecIntProps.VideoInput] = smpValue;
             EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, (uint)RecIntProps.VideoInput, smpValue);
         }
 
@@ -284,6 +295,7 @@ namespace Zenvatix.Ccd.SimplHost
             else if (value < 0)
                 value = 0;
             smpValue = (uint)value;
+            IntegerValues[(uint)RecIntProps.Bass] = smpValue;
             EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, (uint)RecIntProps.Bass, smpValue);
         }
 
@@ -300,6 +312,7 @@ namespace Zenvatix.Ccd.SimplHost
             else if (value < 0)
                 value = 0;
             smpValue = (uint)value;
+            IntegerValues[(uint)RecIntProps.Treble] = smpValue;
             EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, (uint)RecIntProps.Treble, smpValue);
         }
 
@@ -307,6 +320,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             JalriNex.LogDebugIf(_debug, "AvReceiverEndpoint", "UpdateVolume", "value {0}", value);
             uint smpValue = value;
+            IntegerValues[(uint)RecIntProps.Volume] = smpValue;
             EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, (uint)RecIntProps.Volume, smpValue);
         }
 

@@ -382,19 +382,22 @@ namespace Zenvatix.Ccd.SimplHost
 		/// <param name="line">Three rows starting at Line 0 for first line</param>
 		public void UpdateTextBox(UInt16 line, SimplSharpString msg)
 		{
-			// Only lines 0–2 exist and map to string indexes 14–16. Other line numbers are
-			// dropped, and nothing is cached.
+			// Only lines 0–2 exist and map to string indexes 14–16, cached as the header, tile and
+			// footer labels that the update snapshot sends. Other line numbers are dropped.
 			switch (line)
 			{
 				default:
 					return;
 				case 0:
+					SetHeaderLabel(msg.ToString());
 					midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 14, msg.ToString());
 					break;
 				case 1:
+					SetTileLabel(msg.ToString());
 					midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 15, msg.ToString());
 					break;
 				case 2:
+					SetFooterLabel(msg.ToString());
 					midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 16, msg.ToString());
 					break;
 			}

@@ -546,6 +546,12 @@ namespace Zenvatix.Ccd.SimplHost
                     SendLockUpdateResponse(clientIndex, endpt as LockEndpoint);
                 else if (endpt is NvxMultiViewLayoutEndpoint)
                     SendNvxMultiViewLayoutUpdateResponse(clientIndex, endpt as NvxMultiViewLayoutEndpoint);
+                else if (endpt is AvReceiverEndpoint)
+                    SendAvReceiverUpdateResponse(clientIndex, endpt as AvReceiverEndpoint);
+                else if (endpt is NvxMultiViewSwitcherEndpoint)
+                    // The switcher only hands requests to the program and keeps no state, so its
+                    // update carries none.
+                    _outMsgs.Enqueue(clientIndex, new MessageWrapper() { InnerType = MessageId.GenericUpdateMessage, InnerMessage = new GenericUpdateMessage() { UniqueId = endpt.UniqueId } });
             }
         }
 
@@ -609,8 +615,8 @@ namespace Zenvatix.Ccd.SimplHost
                         EpointType = (int)endpt.GetEndpointType()
                     };
 
-                    // Types with no case here, such as NvxMultiView, are still added to the list
-                    // but with no type-specific info block.
+                    // Types with no case here, such as the NVX switcher, are still added to the
+                    // list but with no type-specific info block.
                     switch (endpt.GetEndpointType())
                     {
                         // Basic
@@ -671,6 +677,12 @@ namespace Zenvatix.Ccd.SimplHost
 
                         case SimplProtocol.Enums.EndpointType.Lock:
                             ei.LockInfo = ConfigLockInfo(endpt as LockEndpoint);
+                            break;
+
+                        case SimplProtocol.Enums.EndpointType.NvxMultiViewLayout:
+                            ei.NvxMultiViewLayoutInfo = new NvxMultiViewLayoutInfoMessage();
+                            foreach (ushort source in (endpt as NvxMultiViewLayoutEndpoint).windowSources)
+                                ei.NvxMultiViewLayoutInfo.WindowSources.Add(source);
                             break;
 
                     }
@@ -883,7 +895,7 @@ namespace Zenvatix.Ccd.SimplHost
                                                  UniqueId = (uint)endpt.UniqueId,
                                                  TileLocation = endpt.GetTileLocation(),
                                                  MainLayout = endpt.GetMainLayout(),
-                                                 ActionEnabled = endpt.IsActionBlocked(),
+                                                 ActionEnabled = !endpt.IsActionBlocked(),
                                              };
 
             // Iterate through the layouts
@@ -1138,14 +1150,15 @@ namespace Zenvatix.Ccd.SimplHost
             };
 
             // Each mute state is sent as indexed binary command 1, and each volume level as
-            // indexed integer command 4. The array position becomes the item index, starting at 0.
+            // indexed integer command 4. Outputs are numbered from 1, as in the live updates, so
+            // array position 0 goes out as output 1.
             for (uint i = 0; i < endpt.MuteStates.Length; ++i)
             {
                 guMsg.IndexedBinaryStates.Add(indexMsg = new IndexedBinaryStateMessage()
                 {
                     UniqueId = endpt.UniqueId,
                     CommandIndex = 1,
-                    BinaryIndex = i,
+                    BinaryIndex = i + 1,
                     State = endpt.MuteStates[i]
                 });
             }
@@ -1156,10 +1169,34 @@ namespace Zenvatix.Ccd.SimplHost
                 {
                     UniqueId = endpt.UniqueId,
                     CommandIndex = 4,
-                    IntegerIndex = j,
+                    IntegerIndex = j + 1,
                     Value = endpt.VolumeLevels[j]
                 });
             }
+
+            _outMsgs.Enqueue(
+                clientIndex,
+                new MessageWrapper()
+                {
+                    InnerType = MessageId.GenericUpdateMessage,
+                    InnerMessage = guMsg
+                }
+                );
+        }
+
+        private void SendAvReceiverUpdateResponse(uint clientIndex, AvReceiverEndpoint endpt)
+        {
+            GenericUpdateMessage guMsg = new GenericUpdateMessage()
+            {
+                UniqueId = endpt.UniqueId
+            };
+
+            // The last state sent on each binary join and integer index, as the live updates sent
+            // it.
+            foreach (KeyValuePair<uint, bool> state in endpt.BinaryStates)
+                guMsg.BinaryStates.Add(new BinaryStateMessage() { UniqueId = endpt.UniqueId, BinaryIndex = state.Key, State = state.Value });
+            foreach (KeyValuePair<uint, uint> value in endpt.IntegerValues)
+                guMsg.IntegerValues.Add(new IntegerValueMessage() { UniqueId = endpt.UniqueId, IntegerIndex = value.Key, Value = value.Value });
 
             _outMsgs.Enqueue(
                 clientIndex,
@@ -1426,13 +1463,13 @@ namespace Zenvatix.Ccd.SimplHost
                                                                    CommandIndex = 2
                                                                });
             }
-            foreach (uint num in endpt.LedStates)
+            for (int num = 0; num < endpt.LedStates.Count; num++)
             {
                 guMsg.IndexedIntegerValues.Add(intValMsg = new IndexedIntegerValueMessage()
                 {
                     UniqueId = endpt.UniqueId,
-                    IntegerIndex = num,
-                    Value = endpt.LedStates[(int)num],
+                    IntegerIndex = (uint)num,
+                    Value = endpt.LedStates[num],
                     CommandIndex = 6
                 });
             }

@@ -127,10 +127,11 @@ namespace Zenvatix.Ccd.SimplHost
 		{
             JalriNex.LogDebugIf(isDebugging, "SourceEndpoint", "UpdateMute", "State {0}", new object[] { state });
 
-            // Same rule as power: only 1 means muted.
+            // Same rule as power: only 1 means muted. Mute goes out on the MuteSet index, the one
+            // the update snapshot and an incoming mute state use.
             muteOn = state == 1;
 
-			EndpointRegistry.GetHost().SendBinaryState(InstanceId, UniqueId, 5, state == 1);
+			EndpointRegistry.GetHost().SendBinaryState(InstanceId, UniqueId, (uint)SourceConstants.MuteSet, state == 1);
 		}
 
 		public void UpdateVolume(ushort value)

@@ -335,12 +335,14 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			// Only a state of exactly 1 is sent as true; 0 and every other value are sent as
 			// false.
+			FlButtonState = (state == 1);
 			EndpointRegistry.GetHost().SendBinaryState(this.InstanceId,this.UniqueId,(uint)TstatConstants.FloorState,(state == 1));
 		}
 
 		public void UpdateHumState (ushort state)
 		{
 			// Only a state of exactly 1 counts as on; any other value is sent as off.
+			HumButtonState = (state == 1);
 			EndpointRegistry.GetHost().SendBinaryState(this.InstanceId,this.UniqueId,(uint)TstatConstants.HumidityState,(state == 1));
 		}
 

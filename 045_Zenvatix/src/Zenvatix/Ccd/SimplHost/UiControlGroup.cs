@@ -64,7 +64,7 @@ namespace Zenvatix.Ccd.SimplHost
 				// The child reports with the group id already set, and afterwards takes whatever
 				// group id it returns. Unlike a button group, this id is not forced back
 				// afterwards.
-				setInfo.GroupId = ParentIdRef + "S" + UiComponentId.ToString();
+				setInfo.GroupId = ParentIdRef + "s" + UiComponentId.ToString();
 				setInfo.UiComponentId = orph.UiComponentId;
 				setInfo.UiComponentType = orph.UiCpType;
 				UiComponentInfoMessage subInfo = setInfo;
