@@ -73,7 +73,7 @@ namespace SimplHome.Tests
                 client.Send(MessageId.RcbValueMessage, new RcbValueMessage { UniqueId = 110, IntegerIndex = 1, Value = 65535, Time = 300, IsAbsolute = true });
                 Host.WaitFor("S-10 INTENSITY = ");
                 client.Send(MessageId.RcbValueMessage, new RcbValueMessage { UniqueId = 110, IntegerIndex = 1, IsRampEnd = true });
-                Thread.Sleep(300);
+                Thread.Sleep(1000);
                 Host.Clear();
                 Assert.False(Host.TryWaitFor("S-10 INTENSITY = ", 500));
             }

@@ -1,3 +1,4 @@
+using System.Threading;
 using System.Linq;
 using Xunit;
 using Zenvatix.Ccd.SimplProtocol.Enums;
@@ -178,6 +179,7 @@ namespace SimplHome.Tests
                 // MAXVALUE is 10: the range is the client's setup only, nothing here limits the value.
                 SendInt(client, 4, 8, 15);
                 Host.WaitFor("S-36.4 VALUESET = 15");
+                Thread.Sleep(100);              // the module caches the value just after it sets VALUESET
                 Host.Drive("S-36.4 VALUEFB 15");
                 Host.Drive("S-36.4 VALUEFB 9");
                 Assert.Equal(9u, Int(client, 4, 8));
