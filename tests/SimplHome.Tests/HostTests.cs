@@ -111,7 +111,7 @@ namespace SimplHome.Tests
         [InlineData("help", "orphans : List the orphanage state.")]
         [InlineData("info", "Listener Port     :")]
         [InlineData("clients", "Listener Port:")]
-        [InlineData("ep", "Host Test Display")]
+        [InlineData("ep", "Host Test Display              | Display              | Legacy")]
         [InlineData("orphans", "Orphaned Child Objects:")]
         [InlineData("hash", "The endpoint hash: 0x")]
         [InlineData("Bogus", "Command not recognised 'Bogus'")]

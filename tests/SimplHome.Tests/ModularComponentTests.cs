@@ -85,6 +85,7 @@ namespace SimplHome.Tests
             Host.Drive("S-36.6 BUTTONLABEL I8 Go");
             Host.Drive("S-36.7 LABEL I8 Info");
             Host.Drive("S-36.8 LABEL I8 Pin");
+            Host.Drive("S-36.8 ERRORTEXT I8 Digits only");
             Host.Drive("S-36.9 MODEICON icI8Mode");
             Host.Drive("S-36.10 SECONDARYLABEL I8 Dim");
             using (var client = Connected())
@@ -97,6 +98,7 @@ namespace SimplHome.Tests
                 Assert.Equal("I8 Go", Str(client, 6, 28));
                 Assert.Equal("I8 Info", Str(client, 7, 4));
                 Assert.Equal("I8 Pin", Str(client, 8, 4));
+                Assert.Equal("I8 Digits only", Str(client, 8, 29));
                 Assert.Equal("icI8Mode", Str(client, 9, 31));
                 Assert.Equal("I8 Dim", Str(client, 10, 34));
             }

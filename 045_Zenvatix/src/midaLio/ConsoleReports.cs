@@ -49,7 +49,7 @@ namespace midaLio
                         ep.UniqueId.ToString().PadLeft(5),
                         ep.InstanceId.ToString().PadLeft(7),
                         name,
-                        ep.IsManager().ToString().PadRight(20),
+                        ep.GetEndpointType().ToString().PadRight(20),
                         (ep.IsManager()) ? "Entity" : "Legacy");
                 }
 

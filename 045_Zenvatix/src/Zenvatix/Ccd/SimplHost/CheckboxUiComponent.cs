@@ -42,13 +42,13 @@ namespace Zenvatix.Ccd.SimplHost
 		}
 		
 		/// <summary>
-		/// Resends state and label so newly joined devices match. The secondary label is not resent
-		/// here.
+		/// Resends state, label and secondary label so newly joined devices match.
 		/// </summary>
 		public override void UpdateData()
 		{
 			ReportBinaryState(1, m_CurState);
 			ReportStringState(4, m_CurLabel);
+			ReportStringState(34, m_CurSecLabel);
 			base.UpdateData();
 		}
 

@@ -190,8 +190,7 @@ namespace Zenvatix.Ccd.SimplHost
 
         public override void UpdateData()
         {
-            // Label and icon are sent only once a layout is attached. Status is not part of this
-            // refresh and is sent only through UpdateStatus.
+            // Label, icon and status are sent only once a layout is attached.
             if (this.GetLayout() != null)
             {
                 ReportStringState(4,
@@ -199,6 +198,9 @@ namespace Zenvatix.Ccd.SimplHost
 
                 ReportStringState(5,
                     this.Icon);
+
+                ReportStringState(8,
+                    this.Status);
             }
 
             base.UpdateData();
@@ -407,6 +409,9 @@ namespace Zenvatix.Ccd.SimplHost
             ReportStringState(4,
                 this.currentText);
 
+            ReportStringState(29,
+                this.currentErrorText);
+
             base.UpdateData();
         }
 
@@ -425,8 +430,6 @@ namespace Zenvatix.Ccd.SimplHost
         {
             this.currentErrorText = text.ToString();
 
-            // Error text has no slot in UpdateData, so it is sent only here and is not resent when
-            // the whole component is refreshed.
             ReportStringState(29,
                 this.currentErrorText);
         }
