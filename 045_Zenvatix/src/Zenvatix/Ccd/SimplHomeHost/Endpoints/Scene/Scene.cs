@@ -48,14 +48,22 @@ namespace Zenvatix.Ccd.SimplHomeHost.Endpoints.Scene
         public void SetAsActivated()
         {
             SetActive(true);
-           // _manager is set only by Adopt; calling this before adoption throws on a null manager.
-           _manager.SetSceneIsActive(GetSceneName(), true);
+           // _manager is set only by Adopt; before adoption only the local flag is kept.
+           var manager = _manager;
+           if (manager != null)
+           {
+               manager.SetSceneIsActive(GetSceneName(), true);
+           }
         }
 
         public void SetAsDeactivated()
         {
             SetActive(false);
-            _manager.SetSceneIsActive(GetSceneName(), false);
+            var manager = _manager;
+            if (manager != null)
+            {
+                manager.SetSceneIsActive(GetSceneName(), false);
+            }
         }
 
         internal void InvokeActivate()
