@@ -178,9 +178,9 @@ namespace Zenvatix.Ccd.SimplHost
         {
             get
             {
-                // Reads ZoneStates, which stays null until the first zone is added, so this throws
-                // before that.
-                return ZoneStates.Count;
+                // Reads ZoneStates, which stays null until the first zone is added, so this returns
+                // zero before that.
+                return ZoneStates == null ? 0 : ZoneStates.Count;
             }
         }
 
