@@ -260,8 +260,8 @@ namespace Zenvatix.Ccd.SimplHost
             if (value != 0)
                 smpValue = (uint)((value - 1) * 50) + 1;
             JalriNex.LogDebugIf(_debug, "AvReceiverEndpoint", "UpdateSurroundMode", "value {0}", value);
-            IntegerValues[(uint)RecProperties.SurroundMode] = smpValue;
-            EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, (uint)RecProperties.SurroundMode, smpValue);
+            IntegerValues[(uint)RecIntProps.SurroundMode] = smpValue;
+            EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, (uint)RecIntProps.SurroundMode, smpValue);
         }
 
         public void UpdateAudioInputSource(ushort value)
@@ -326,7 +326,8 @@ namespace Zenvatix.Ccd.SimplHost
 
         /// <summary>
         /// Host-to-program edges. The Up and Down joins fire their Up or Down trigger while true,
-        /// and the shared Released trigger when false. Every other join fires its trigger whatever
+        /// and the shared Released trigger when false. The mute, power and loudness toggle joins and
+        /// the surround cycle join fire only while true. Every other join fires its trigger whatever
         /// the state is, so a press and a release each fire it. Unknown indexes are ignored.
         /// </summary>
         public void UpdateBinaryState(uint index, bool state)
@@ -340,7 +341,8 @@ namespace Zenvatix.Ccd.SimplHost
                     DoBoolDelegate(LoudnessOnTriggered);
                     break;
                 case RecBinaryJoins.Behaviours_Mute:
-                    DoBoolDelegate(MuteTriggered);
+                    if (state)
+                        DoBoolDelegate(MuteTriggered);
                     break;
                 case RecBinaryJoins.Behaviours_MuteOff:
                     DoBoolDelegate(MuteOffTriggered);
@@ -355,13 +357,16 @@ namespace Zenvatix.Ccd.SimplHost
                     DoBoolDelegate(PowerOnTriggered);
                     break;
                 case RecBinaryJoins.Behaviours_PowerToggle:
-                    DoBoolDelegate(PowerToggleTriggered);
+                    if (state)
+                        DoBoolDelegate(PowerToggleTriggered);
                     break;
                 case RecBinaryJoins.Behaviours_SurroundModeCycle:
-                    DoBoolDelegate(SurroundModeCycleTriggered);
+                    if (state)
+                        DoBoolDelegate(SurroundModeCycleTriggered);
                     break;
                 case RecBinaryJoins.Behaviours_ToggleLoudness:
-                    DoBoolDelegate(ToggleLoudnessTriggered);
+                    if (state)
+                        DoBoolDelegate(ToggleLoudnessTriggered);
                     break;
                 case RecBinaryJoins.Behaviours_TrebleUp:
                     DoBoolDelegate(state ? TrebleUpTriggered : TrebleReleasedTriggered);
