@@ -238,6 +238,7 @@ namespace Zenvatix.Ccd.SimplHost
 			// Unlike BasicEndpoint, this takes any index. Gaps fill with "Undefined" and empty
 			// icons, and the label is always sent.
 			RegisterUpdater<string>(ButtonLabels, index, label.ToString(), Icons, string.Empty);
+			while (ButtonStates.Count < ButtonLabels.Count) ButtonStates.Add(false);
 
 			midaLio.EndpointRegistry.GetHost().SendIndexedStringValue(InstanceId, UniqueId, 11, index, label.ToString());
 		}
@@ -408,8 +409,8 @@ namespace Zenvatix.Ccd.SimplHost
 		/// </summary>
 		public void UpdateState(UInt16 btnIndex, UInt16 state)
 		{
-			// ButtonStates is never filled in the shown code, so this check keeps out every index
-			// until the list has entries.
+			// ButtonStates is filled as buttons are registered, so this check keeps out every index
+			// that has not been registered.
 			if (btnIndex < ButtonStates.Count)
 			{
 				ButtonStates[btnIndex] = state == 1;
