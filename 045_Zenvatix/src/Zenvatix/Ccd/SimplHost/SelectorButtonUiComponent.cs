@@ -78,9 +78,9 @@ namespace Zenvatix.Ccd.SimplHost
             {
                 return;
             }
-            // Stores the number as text, e.g. 2 becomes "2", not the matching entry from
-            // AvailableValues.
-            currentString = value.ToString();
+            // Choices are numbered from 1, so 2 stores the second entry of AvailableValues; 0
+            // stores an empty string.
+            currentString = value == 0 ? string.Empty : AvailableValues[value - 1];
             this.ReportIntegerState((uint)ModularConstants.Value, (uint)value);
         }
 
