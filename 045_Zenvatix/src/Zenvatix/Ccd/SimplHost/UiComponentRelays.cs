@@ -114,9 +114,12 @@ namespace Zenvatix.Ccd.SimplHost
         /// <param name="state">New-State of BUTTON Object</param>
         public void UpdateBinaryState(uint index, bool state)
         {
-            // Every binary change from the panel fires the press handler, whatever the index or
-            // state. A press and its release both fire it, and no state is cached here.
-            SendButtonPressed();
+            // A binary change to true from the panel fires the press handler, whatever the index.
+            // The release does not fire it, and no state is cached here.
+            if (state)
+            {
+                SendButtonPressed();
+            }
         }
 
         private void SendButtonPressed()
