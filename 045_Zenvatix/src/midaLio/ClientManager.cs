@@ -66,11 +66,12 @@ namespace midaLio
                 _clientLocker.Enter();
                 var connState = new Zenvatix.Ccd.SimplHome.Common.ClientConnectionState(clientId);
                 connState.ClientIp = ip;
-                // A reconnect with a known id replaces the state without stopping the old state's
-                // heartbeat; the id list is left as is because the keys did not change.
+                // A reconnect with a known id stops the old state's heartbeat and replaces the
+                // state; the id list is left as is because the keys did not change.
                 if (_clients.ContainsKey(clientId))
                 {
                     ErrorLog.Warn("{0}: Re-creating client {1} state", nameof(ClientManager), clientId);
+                    _clients[clientId].StopHeartbeat();
                     _clients[clientId] = connState;
                 }
                 else
