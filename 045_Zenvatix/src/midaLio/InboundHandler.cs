@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronSockets;
 using Zenvatix.Ccd.SimplHome.Common;
@@ -90,11 +91,27 @@ namespace midaLio
         {
           byte[] dataBuf = myTcpServer.GetIncomingDataBufferForSpecificClient(clientIndex);
           int currentDataIndex = 0;
+          // A length prefix cut off at the end of the last receive goes in front of this one.
+          if (ccs.PartialLengthPrefix != null)
+          {
+            dataBuf = ccs.PartialLengthPrefix.Concat(dataBuf.Take(numberOfBytesReceived)).ToArray();
+            numberOfBytesReceived = dataBuf.Length;
+            ccs.PartialLengthPrefix = null;
+          }
           while (currentDataIndex < numberOfBytesReceived)
           {
             if (ccs.State == ClientConnectionState.StateMachine.Pending)
             {
-              var lengthBuilder = new ProtobufInput(dataBuf, currentDataIndex, dataBuf.Length);
+              // Each prefix byte but the last has its top bit set, so a prefix that runs to the end
+              // of this receive is kept until the next one.
+              int prefixEnd = currentDataIndex;
+              while (prefixEnd < numberOfBytesReceived && (dataBuf[prefixEnd] & 0x80) != 0) prefixEnd++;
+              if (prefixEnd == numberOfBytesReceived)
+              {
+                ccs.PartialLengthPrefix = dataBuf.Skip(currentDataIndex).Take(numberOfBytesReceived - currentDataIndex).ToArray();
+                break;
+              }
+              var lengthBuilder = new ProtobufInput(dataBuf, currentDataIndex, numberOfBytesReceived - currentDataIndex);
               ccs.MsgLength = lengthBuilder.ReadLength();
               currentDataIndex += ProtobufUtil.ComputeLengthSize(ccs.MsgLength);
               if (ccs.MsgLength > 0)

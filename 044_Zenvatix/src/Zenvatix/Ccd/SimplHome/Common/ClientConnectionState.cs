@@ -24,6 +24,8 @@ namespace Zenvatix.Ccd.SimplHome.Common
 		public byte[] Message;
 		public int MsgLength;
 		public int MsgPos;
+		// The first bytes of a length prefix that a receive cut off.
+		public byte[] PartialLengthPrefix;
 		public string ClientIp;
 
 		public delegate void HeartbeatCallback(uint clientId);
