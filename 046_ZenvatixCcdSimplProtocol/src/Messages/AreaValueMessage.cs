@@ -92,11 +92,11 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
         }
 
         /// <summary>
-        /// Used for logging. The Password field appears in the output as Value.
+        /// Used for logging. The Password field appears masked in the output as Value.
         /// </summary>
         public override string ToString()
         {
-            return string.Format("AreaValue - ID:{0}, Idx:{1}, Cmd:{2}, Value:{3}", UniqueId, AreaIndex, Command, Password);
+            return string.Format("AreaValue - ID:{0}, Idx:{1}, Cmd:{2}, Value:{3}", UniqueId, AreaIndex, Command, string.IsNullOrEmpty(Password) ? string.Empty : "***");
         }
     }
 }
