@@ -276,16 +276,16 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 			{
 				num += MessageBase.MessageSize(11, componentBinaryMessage, true);
 			}
-			// Component integer values are sized under field 13 and component strings under field
-			// 12, matching WriteTo. The enum in MergeFrom maps 12 to integers and 13 to strings,
-			// so a message decoded here files these two lists the other way round.
+			// Component integer values are sized under field 12 and component strings under field
+			// 13, matching WriteTo. The enum in MergeFrom maps 12 to integers and 13 to strings,
+			// so a message decoded here files these two lists the same way.
 			foreach (ComponentIntegerMessage componentIntegerMessage in this.ComponentIntegerValues)
 			{
-				num += MessageBase.MessageSize(13, componentIntegerMessage, true);
+				num += MessageBase.MessageSize(12, componentIntegerMessage, true);
 			}
 			foreach (ComponentStringMessage componentStringMessage in this.ComponentStringValues)
 			{
-				num += MessageBase.MessageSize(12, componentStringMessage, true);
+				num += MessageBase.MessageSize(13, componentStringMessage, true);
 			}
 			return num;
 		}
@@ -451,15 +451,15 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 			{
 				base.WriteMessage(output, 11, componentBinaryMessage, true);
 			}
-			// Field 13 for component integers and field 12 for component strings, the same numbers
+			// Field 12 for component integers and field 13 for component strings, the same numbers
 			// CalculateSize uses for these lists.
 			foreach (ComponentIntegerMessage componentIntegerMessage in this.ComponentIntegerValues)
 			{
-				base.WriteMessage(output, 13, componentIntegerMessage, true);
+				base.WriteMessage(output, 12, componentIntegerMessage, true);
 			}
 			foreach (ComponentStringMessage componentStringMessage in this.ComponentStringValues)
 			{
-				base.WriteMessage(output, 12, componentStringMessage, true);
+				base.WriteMessage(output, 13, componentStringMessage, true);
 			}
 		}
 	}
