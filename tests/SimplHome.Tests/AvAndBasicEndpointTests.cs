@@ -138,6 +138,12 @@ namespace SimplHome.Tests
                 client.Receive<IntegerValueMessage>(m => m.UniqueId == 204 && m.IntegerIndex == (uint)RecIntProps.Volume && m.Value == 33);
                 client.Send(MessageId.BinaryStateMessage, new BinaryStateMessage { UniqueId = 204, BinaryIndex = (uint)RecBinaryJoins.Behaviours_PowerOff, State = true });
                 Host.WaitFor("S-23 POWEROFF = 1");
+                // The power toggle pulses on the press only; the info reply comes after the release is handled.
+                client.Send(MessageId.BinaryStateMessage, new BinaryStateMessage { UniqueId = 204, BinaryIndex = (uint)RecBinaryJoins.Behaviours_PowerToggle, State = true });
+                Host.WaitFor("S-23 POWERTOGGLE = 1");
+                client.Send(MessageId.BinaryStateMessage, new BinaryStateMessage { UniqueId = 204, BinaryIndex = (uint)RecBinaryJoins.Behaviours_PowerToggle, State = false });
+                Info(client, 204);
+                Assert.False(Host.TryWaitFor("S-23 POWERTOGGLE = 1", 100));
                 client.Send(MessageId.BinaryStateMessage, new BinaryStateMessage { UniqueId = 204, BinaryIndex = (uint)RecBinaryJoins.Volume_VolumeUp, State = true });
                 Host.WaitFor("S-23 VOLUMEUP = 1");
                 client.Send(MessageId.BinaryStateMessage, new BinaryStateMessage { UniqueId = 204, BinaryIndex = (uint)RecBinaryJoins.Volume_VolumeUp, State = false });

@@ -136,6 +136,12 @@ namespace SimplHome.Tests
                 client.SendBytes(query.Concat(query).ToArray());
                 client.Receive<GenericUpdateMessage>(u => u.UniqueId == 901);
                 client.Receive<GenericUpdateMessage>(u => u.UniqueId == 901);
+                // A packet of over 127 bytes cut inside its two-byte length prefix.
+                byte[] text = new MessageWrapper { InnerType = MessageId.StringValueMessage, InnerMessage = new StringValueMessage { UniqueId = 902, StringValue = new string('x', 200) } }.BuildPacket();
+                client.SendBytes(text.Take(1).ToArray());
+                Thread.Sleep(300);
+                client.SendBytes(text.Skip(1).Concat(query).ToArray());
+                client.Receive<GenericUpdateMessage>(u => u.UniqueId == 901);
             }
         }
     }

@@ -219,6 +219,11 @@ namespace SimplHome.Tests
                 SendBin(client, 6, 9, true);
                 Host.WaitFor("S-36.6 BUTTONPRESS = 1");
                 Host.WaitFor("S-36.6 BUTTONPRESS = 0");
+                // The release pulses nothing; the info reply comes after the host has handled it.
+                SendBin(client, 6, 9, false);
+                client.Send(MessageId.EndpointInfoQueryMessage, new EndpointInfoQueryMessage { UniqueId = 350 });
+                client.Receive<GenericUpdateMessage>(u => u.UniqueId == 350);
+                Assert.False(Host.TryWaitFor("S-36.6 BUTTONPRESS = 1", 100));
             }
         }
 

@@ -157,6 +157,7 @@ namespace SimplHome.Tests
             Host.Drive("S-30 SECONDARYICON icI7Sec");
             Host.Drive("S-30.1.1 TITLE$ I7 Info");
             Host.Drive("S-30.1.5 SLIDERVALUEFB 33");
+            Host.Drive("S-30.1.6 SELECTORBUTTONVALUEFB 2");
             Host.Drive("S-30.1.7 STATUS I7 Refresh");
             Host.Drive("S-30.1.9 SECONDARYLABEL I7 Rain delay");
             using (var client = Connected())
@@ -166,6 +167,7 @@ namespace SimplHome.Tests
                 Assert.Contains(update.StringValues, v => v.StringIndex == 6 && v.StringValue == "icI7Sec");
                 Assert.Equal("I7 Info", Str(client, 0, 13));
                 Assert.Equal(33u, Int(client, 5, 8));
+                Assert.Equal("B", Str(client, 6, 11));
                 Assert.Equal("I7 Refresh", Str(client, 7, 8));
                 Assert.Equal("I7 Rain delay", Str(client, 9, 34));
             }

@@ -72,6 +72,21 @@ namespace SimplHome.Tests
         }
 
         [Fact]
+        public void GenericUpdateComponentValuesReadBackIntoTheirOwnLists()
+        {
+            var update = new GenericUpdateMessage { UniqueId = 300 };
+            update.ComponentIntegerValues.Add(new ComponentIntegerMessage { UniqueId = 300, LayoutId = "301", ComponentIndex = 6, CommandIndex = 8, Value = 2 });
+            update.ComponentStringValues.Add(new ComponentStringMessage { UniqueId = 300, LayoutId = "301", ComponentId = 6, CommandId = 11, Value = "B" });
+            byte[] packet = new MessageWrapper { InnerType = MessageId.GenericUpdateMessage, InnerMessage = update }.BuildPacket();
+
+            int index = 0;
+            var got = Assert.IsType<GenericUpdateMessage>(ReadPacket(packet, ref index).InnerMessage);
+
+            Assert.Equal(2u, Assert.Single(got.ComponentIntegerValues).Value);
+            Assert.Equal("B", Assert.Single(got.ComponentStringValues).Value);
+        }
+
+        [Fact]
         public void UnknownFieldsOfEveryWireTypeAreSkipped()
         {
             byte[] inner =
