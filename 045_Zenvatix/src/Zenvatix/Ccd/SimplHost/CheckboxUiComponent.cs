@@ -26,19 +26,19 @@ namespace Zenvatix.Ccd.SimplHost
 		public void UpdateState(ushort state)
 		{
 			m_CurState = state == 1;
-			ReportBinaryState(1, m_CurState);
+			ReportBinaryState((uint)ModularConstants.ToggleButtonState, m_CurState);
 		}
 		
 		public void UpdateLabel(SimplSharpString label)
 		{
 			m_CurLabel = label.ToString();
-			ReportStringState(4, m_CurLabel);
+			ReportStringState((uint)ModularConstants.Label, m_CurLabel);
 		}
 		
 		public void UpdateSecLabel(SimplSharpString secLabel)
 		{
 			m_CurSecLabel = secLabel.ToString();
-			ReportStringState(34, m_CurSecLabel);
+			ReportStringState((uint)ModularConstants.SecLabel, m_CurSecLabel);
 		}
 		
 		/// <summary>
@@ -46,9 +46,9 @@ namespace Zenvatix.Ccd.SimplHost
 		/// </summary>
 		public override void UpdateData()
 		{
-			ReportBinaryState(1, m_CurState);
-			ReportStringState(4, m_CurLabel);
-			ReportStringState(34, m_CurSecLabel);
+			ReportBinaryState((uint)ModularConstants.ToggleButtonState, m_CurState);
+			ReportStringState((uint)ModularConstants.Label, m_CurLabel);
+			ReportStringState((uint)ModularConstants.SecLabel, m_CurSecLabel);
 			base.UpdateData();
 		}
 

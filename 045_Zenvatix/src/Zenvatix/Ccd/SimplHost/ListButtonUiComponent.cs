@@ -60,7 +60,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // Sends the label again on every data refresh so the tablet shows it after
             // reconnecting.
-            ReportStringState(4, ComponentLabel);
+            ReportStringState((uint)ModularConstants.Label, ComponentLabel);
             base.UpdateData();
         }
 
@@ -71,7 +71,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateLabel(SimplSharpString label)
         {
             ComponentLabel = label.ToString();
-            ReportStringState(4, ComponentLabel);
+            ReportStringState((uint)ModularConstants.Label, ComponentLabel);
         }
 
         public void UpdateStringValue(uint index, string value)

@@ -66,37 +66,37 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // The integer and string state indexes here must match the ones used by the
             // single-field update methods, or a refresh would write to different slots.
-            ReportIntegerState(8, _valueCurrent);
-            ReportStringState(4, _label);
-            ReportStringState(25, _labelOne);
-            ReportStringState(26, _labelTwo);
-            ReportStringState(27, _labelThree);
-            ReportIntegerState(10, _colourRef);
+            ReportIntegerState((uint)ModularConstants.Value, _valueCurrent);
+            ReportStringState((uint)ModularConstants.Label, _label);
+            ReportStringState((uint)ModularConstants.Line1Label, _labelOne);
+            ReportStringState((uint)ModularConstants.Line2Label, _labelTwo);
+            ReportStringState((uint)ModularConstants.Line3Label, _labelThree);
+            ReportIntegerState((uint)ModularConstants.Colour, _colourRef);
             base.UpdateData();
         }
 
         public void UpdateLabel(SimplSharpString label)
         {
             _label = label.ToString();
-            ReportStringState(4, _label);
+            ReportStringState((uint)ModularConstants.Label, _label);
         }
 
         public void UpdateLabelOne(SimplSharpString label)
         {
             _labelOne = label.ToString();
-            ReportStringState(25, _labelOne);
+            ReportStringState((uint)ModularConstants.Line1Label, _labelOne);
         }
 
         public void UpdateLabelTwo(SimplSharpString label)
         {
             _labelTwo = label.ToString();
-           ReportStringState(26, _labelTwo);
+           ReportStringState((uint)ModularConstants.Line2Label, _labelTwo);
         }
 
         public void UpdateLabelThree(SimplSharpString label)
         {
             _labelThree = label.ToString();
-            ReportStringState(27, _labelThree);
+            ReportStringState((uint)ModularConstants.Line3Label, _labelThree);
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace Zenvatix.Ccd.SimplHost
             if (Enum.IsDefined(typeof(UiColours), iValue))
             {
                 _colourRef = num;
-                ReportIntegerState(10, _colourRef);
+                ReportIntegerState((uint)ModularConstants.Colour, _colourRef);
             }
         }
 
@@ -119,7 +119,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateValue(ushort value)
         {
             _valueCurrent = value;
-            ReportIntegerState(8, _valueCurrent);
+            ReportIntegerState((uint)ModularConstants.Value, _valueCurrent);
         }
 
     }

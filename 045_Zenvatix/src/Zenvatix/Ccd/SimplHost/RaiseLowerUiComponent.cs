@@ -54,28 +54,28 @@ namespace Zenvatix.Ccd.SimplHost
 
         public override void UpdateData()
         {
-            ReportIntegerState(8, _valueCurrent);
-            ReportStringState(4, _label);
-            ReportStringState(12, _numberPattern);
+            ReportIntegerState((uint)ModularConstants.Value, _valueCurrent);
+            ReportStringState((uint)ModularConstants.Label, _label);
+            ReportStringState((uint)ModularConstants.Format, _numberPattern);
             base.UpdateData();
         }
 
         public void UpdateLabel(SimplSharpString label)
         {
             _label = label.ToString();
-            ReportStringState(4, _label);
+            ReportStringState((uint)ModularConstants.Label, _label);
         }
 
         public void UpdateFormat(SimplSharpString format)
         {
             _numberPattern = format.ToString();
-            ReportStringState(12, _numberPattern);
+            ReportStringState((uint)ModularConstants.Format, _numberPattern);
         }
 
         public void UpdateValue(ushort value)
         {
             _valueCurrent = value;
-            ReportIntegerState(8, _valueCurrent);
+            ReportIntegerState((uint)ModularConstants.Value, _valueCurrent);
         }
 
         /// <summary>

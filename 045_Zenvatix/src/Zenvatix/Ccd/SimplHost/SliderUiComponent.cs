@@ -58,21 +58,21 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // Sends the cached value and label again, so a full refresh repeats whatever was last
             // set.
-            ReportIntegerState(8, _sliderValue);
-            ReportStringState(4, _label);
+            ReportIntegerState((uint)ModularConstants.Value, _sliderValue);
+            ReportStringState((uint)ModularConstants.Label, _label);
             base.UpdateData();
         }
 
         public void UpdateLabel(SimplSharpString label)
         {
             _label = label.ToString();
-            ReportStringState(4, _label);
+            ReportStringState((uint)ModularConstants.Label, _label);
         }
 
         public void UpdateValue(ushort value)
         {
             this._sliderValue = value;
-            ReportIntegerState(8, _sliderValue);
+            ReportIntegerState((uint)ModularConstants.Value, _sliderValue);
         }
 
         /// <summary>

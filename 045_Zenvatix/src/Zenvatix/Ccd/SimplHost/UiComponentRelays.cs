@@ -45,16 +45,16 @@ namespace Zenvatix.Ccd.SimplHost
             // The string indices here are shared with the panel layout: 5 icon, 4 label, 7 status,
             // 28 button text. The Update methods below use the same indices, so both must change
             // together.
-            ReportStringState(5,
+            ReportStringState((uint)ModularConstants.Icon,
                 this.currentImage);
 
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentText);
             
-            ReportStringState(7,
+            ReportStringState((uint)ModularConstants.Status,
                 this.currentStatus);
 
-            ReportStringState(28,
+            ReportStringState((uint)ModularConstants.ButtonLabel,
                 this.currentButtonText);
 
             // Base refresh runs after this component's own states are sent.
@@ -70,7 +70,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateStatusIcon(SimplSharpString icon)
         {
             this.currentImage = icon.ToString();
-            ReportStringState(5,
+            ReportStringState((uint)ModularConstants.Icon,
                 this.currentImage);
         }
 
@@ -81,7 +81,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateLabel(SimplSharpString label)
         {
             this.currentText = label.ToString();
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentText);
         }
 
@@ -92,7 +92,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateStatus(SimplSharpString status)
         {
             this.currentStatus = status.ToString();
-            ReportStringState(7,
+            ReportStringState((uint)ModularConstants.Status,
                 this.currentStatus);
         }
 
@@ -103,7 +103,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateButtonLabel(SimplSharpString btnLabel)
         {
             this.currentButtonText = btnLabel.ToString();
-            ReportStringState(28,
+            ReportStringState((uint)ModularConstants.ButtonLabel,
                 this.currentButtonText);
         }
 
@@ -196,10 +196,10 @@ namespace Zenvatix.Ccd.SimplHost
             // Label, icon and status are sent only once a layout is attached.
             if (this.GetLayout() != null)
             {
-                ReportStringState(4,
+                ReportStringState((uint)ModularConstants.Label,
                     this.Label);
 
-                ReportStringState(5,
+                ReportStringState((uint)ModularConstants.Icon,
                     this.Icon);
 
                 ReportStringState(8,
@@ -212,14 +212,14 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateIcon(SimplSharpString icon)
         {
             this.Icon = icon.ToString();
-            ReportStringState(5,
+            ReportStringState((uint)ModularConstants.Icon,
                  this.Icon);
         }
 
         public void UpdateLabel(SimplSharpString label)
         {
             this.Label = label.ToString();
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                  this.Label);
         }
 
@@ -249,16 +249,16 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // Visibility is reported before the label. The base UpdateData is not called, so
             // anything it reports is not sent for this component.
-            ReportBinaryState(2,
+            ReportBinaryState((uint)ModularConstants.VisibilityState,
                 this.CurrentVisState);
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentText);
         }
 
         public void UpdateLabel(SimplSharpString label)
         {
             this.currentText = label.ToString();
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentText);
         }
     }
@@ -290,16 +290,16 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // Indices 25, 26 and 27 hold the three lines in order and must match the UpdateLine
             // methods.
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentText);
 
-            ReportStringState(25,
+            ReportStringState((uint)ModularConstants.Line1Label,
                 this.currentLine1Text);
 
-            ReportStringState(26,
+            ReportStringState((uint)ModularConstants.Line2Label,
                 this.currentLine2Text);
 
-			ReportStringState(27,
+			ReportStringState((uint)ModularConstants.Line3Label,
                 this.currentLine3Text);
 
             base.UpdateData();
@@ -314,7 +314,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateLabel(SimplSharpString label)
         {
             this.currentText = label.ToString();
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentText);
         }
 
@@ -325,7 +325,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateLineOne(SimplSharpString label)
         {
             this.currentLine1Text = label.ToString();
-            ReportStringState(25,
+            ReportStringState((uint)ModularConstants.Line1Label,
                 this.currentLine1Text);
         }
 
@@ -336,7 +336,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateLineTwo(SimplSharpString label)
         {
             this.currentLine2Text = label.ToString();
-            ReportStringState(26,
+            ReportStringState((uint)ModularConstants.Line2Label,
                 this.currentLine2Text);
         }
 
@@ -347,7 +347,7 @@ namespace Zenvatix.Ccd.SimplHost
 		public void UpdateLineThree(SimplSharpString label)
 		{
 			this.currentLine3Text = label.ToString();
-			ReportStringState(27,
+			ReportStringState((uint)ModularConstants.Line3Label,
 			               this.currentLine3Text);
 		}
     }
@@ -409,10 +409,10 @@ namespace Zenvatix.Ccd.SimplHost
 
         public override void UpdateData()
         {
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentText);
 
-            ReportStringState(29,
+            ReportStringState((uint)ModularConstants.ErrorText,
                 this.currentErrorText);
 
             base.UpdateData();
@@ -425,7 +425,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateLabel(SimplSharpString label)
         {
             this.currentText = label.ToString();
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentText);
         }
 
@@ -433,7 +433,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             this.currentErrorText = text.ToString();
 
-            ReportStringState(29,
+            ReportStringState((uint)ModularConstants.ErrorText,
                 this.currentErrorText);
         }
 
@@ -548,34 +548,34 @@ namespace Zenvatix.Ccd.SimplHost
         public override void UpdateData()
         {
             // Current LoadUi Requires all variables be set concurrently so data will appear at time of update
-            ReportStringState(13,
+            ReportStringState((uint)ModularConstants.Title,
                 this.currentTitle);
 
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentTempLabel);
 
-            ReportStringState(30,
+            ReportStringState((uint)ModularConstants.TopLeftIcon,
                 this.currentTopLeftIcon);
 
-            ReportStringState(18,
+            ReportStringState((uint)ModularConstants.TempUnits,
                 _currentTempUnits);
 
-            ReportStringState(31,
+            ReportStringState((uint)ModularConstants.ModeIcon,
                 this.currentModeIcon);
 
-            ReportIntegerState(32,
+            ReportIntegerState((uint)ModularConstants.CurrentTemp,
                 this.currentCompositeTempVal);
 
-            ReportIntegerState(15,
+            ReportIntegerState((uint)ModularConstants.HeatPoint,
                 this.currentheatSetpoint);
 
-            ReportIntegerState(16,
+            ReportIntegerState((uint)ModularConstants.CoolPoint,
                 this.currentcoolSetpoint);
 
-            ReportIntegerState(17,
+            ReportIntegerState((uint)ModularConstants.AutoPoint,
                 this.currentautoSetpoint);
 
-            ReportIntegerState(19,
+            ReportIntegerState((uint)ModularConstants.ThermoMode,
                 _currentMode);
 
             base.UpdateData();
@@ -590,7 +590,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateMode(ushort value)
         {
             _currentMode = value;
-            ReportIntegerState(19,
+            ReportIntegerState((uint)ModularConstants.ThermoMode,
                            _currentMode);
         }
 
@@ -601,7 +601,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateTitle(SimplSharpString title)
         {
             this.currentTitle = title.ToString();
-			ReportStringState(13,
+			ReportStringState((uint)ModularConstants.Title,
                            this.currentTitle);
         }
 
@@ -613,7 +613,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // Update hvacPanel state
             this.currentTempLabel = label.ToString();
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentTempLabel);
         }
 
@@ -630,7 +630,7 @@ namespace Zenvatix.Ccd.SimplHost
             else
                 _currentTempUnits = @"Fahrenheit";
 
-            ReportStringState(18,
+            ReportStringState((uint)ModularConstants.TempUnits,
                            _currentTempUnits);
         }
 
@@ -641,7 +641,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateTopLeftIcon(SimplSharpString TopLeftIcon)
         {
             this.currentTopLeftIcon = TopLeftIcon.ToString();
-            ReportStringState(30,
+            ReportStringState((uint)ModularConstants.TopLeftIcon,
                 this.currentTopLeftIcon);
         }
 
@@ -653,7 +653,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             this.currentModeIcon = modeIcon.ToString();
 
-            ReportStringState(31,
+            ReportStringState((uint)ModularConstants.ModeIcon,
                 this.currentModeIcon);
         }
 
@@ -664,7 +664,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateTempValue(ushort value)
         {
             this.currentCompositeTempVal = value;
-            ReportIntegerState(32,
+            ReportIntegerState((uint)ModularConstants.CurrentTemp,
                 this.currentCompositeTempVal);
         }
 
@@ -676,7 +676,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             currentheatSetpoint = heatValue;
 
-            ReportIntegerState(15,
+            ReportIntegerState((uint)ModularConstants.HeatPoint,
                 currentheatSetpoint);
         }
 
@@ -688,7 +688,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             currentcoolSetpoint = coolValue;
 
-            ReportIntegerState(16,
+            ReportIntegerState((uint)ModularConstants.CoolPoint,
                 currentcoolSetpoint);
         }
 
@@ -700,7 +700,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             currentautoSetpoint = autoValue;
 
-            ReportIntegerState(17,
+            ReportIntegerState((uint)ModularConstants.AutoPoint,
                 currentautoSetpoint);
         }
 
@@ -779,16 +779,16 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // The binary state is sent first, then the icon and the two labels, each on the same
             // index used by its Update method.
-            ReportBinaryState(1,
+            ReportBinaryState((uint)ModularConstants.ToggleButtonState,
                 this.currentState);
 
-            ReportStringState(5,
+            ReportStringState((uint)ModularConstants.Icon,
                 this.currentIcon);
 
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentLabel);
 
-            ReportStringState(34,
+            ReportStringState((uint)ModularConstants.SecLabel,
                 this.currentSecLabel);
 
             base.UpdateData();
@@ -804,7 +804,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateIcon(SimplSharpString icon)
         {
             this.currentIcon = icon.ToString();
-            ReportStringState(5,
+            ReportStringState((uint)ModularConstants.Icon,
                 this.currentIcon);
         }
 
@@ -815,7 +815,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateLabel(SimplSharpString label)
         {
             this.currentLabel = label.ToString();
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentLabel);
         }
 
@@ -827,7 +827,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateSecLabel(SimplSharpString secLabel)
         {
             this.currentSecLabel = secLabel.ToString();
-            ReportStringState(34,
+            ReportStringState((uint)ModularConstants.SecLabel,
                 this.currentSecLabel);
         }
 
@@ -839,7 +839,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // Only exactly 1 means on; 0, 2 or any other value is treated as off.
             this.currentState = (state == 1);
-            ReportBinaryState(1,
+            ReportBinaryState((uint)ModularConstants.ToggleButtonState,
                 this.currentState);
         }
         
@@ -955,16 +955,16 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // String indices 4 and 34 carry the label and the secondary label, as on the toggle
             // button. The slider value goes on integer index 8.
-            ReportBinaryState(1,
+            ReportBinaryState((uint)ModularConstants.ToggleButtonState,
                 this.currentState);
 
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentLabel);
 
-            ReportStringState(34,
+            ReportStringState((uint)ModularConstants.SecLabel,
                 this.currentSecLevel);
 
-            ReportIntegerState(8,
+            ReportIntegerState((uint)ModularConstants.Value,
                 this.currentValue);
 
             base.UpdateData();
@@ -979,7 +979,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateLabel(SimplSharpString label)
         {
             this.currentLabel = label.ToString();
-            ReportStringState(4,
+            ReportStringState((uint)ModularConstants.Label,
                 this.currentLabel);
         }
 
@@ -991,7 +991,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateSecLabel(SimplSharpString secLabel)
         {
             this.currentSecLevel = secLabel.ToString();
-            ReportStringState(34,
+            ReportStringState((uint)ModularConstants.SecLabel,
                 this.currentSecLevel);
         }
 
@@ -1003,7 +1003,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             // Only exactly 1 means on; any other value, including 2, is off.
             this.currentState = (state == 1);
-            ReportBinaryState(1,
+            ReportBinaryState((uint)ModularConstants.ToggleButtonState,
                 this.currentState);
         }
 
@@ -1014,7 +1014,7 @@ namespace Zenvatix.Ccd.SimplHost
         public void UpdateValue(ushort value)
         {
             this.currentValue = value;
-            ReportIntegerState(8,
+            ReportIntegerState((uint)ModularConstants.Value,
                 this.currentValue);
         }
         #endregion
