@@ -240,7 +240,7 @@ namespace Zenvatix.Ccd.SimplHost
 			RegisterUpdater<string>(ButtonLabels, index, label.ToString(), Icons, string.Empty);
 			while (ButtonStates.Count < ButtonLabels.Count) ButtonStates.Add(false);
 
-			midaLio.EndpointRegistry.GetHost().SendIndexedStringValue(InstanceId, UniqueId, 11, index, label.ToString());
+			midaLio.EndpointRegistry.GetHost().SendIndexedStringValue(InstanceId, UniqueId, (uint)KeypadConstants.ButtonLabels, index, label.ToString());
 		}
 		#endregion
 
@@ -308,7 +308,7 @@ namespace Zenvatix.Ccd.SimplHost
 				Icons[actIndex] = icon.ToString();
 
 				//Update informational device
-				midaLio.EndpointRegistry.GetHost().SendIndexedStringValue(InstanceId, UniqueId, 12, actIndex, icon.ToString());
+				midaLio.EndpointRegistry.GetHost().SendIndexedStringValue(InstanceId, UniqueId, (uint)KeypadConstants.ButtonIcons, actIndex, icon.ToString());
 			}
 		}
 
@@ -318,7 +318,7 @@ namespace Zenvatix.Ccd.SimplHost
 		public void UpdateKeypadVisState(UInt16 state)
 		{
 			//State 0 = Closed, 1 = Open
-			midaLio.EndpointRegistry.GetHost().SendBinaryState(InstanceId, UniqueId, 7, state == 1);
+			midaLio.EndpointRegistry.GetHost().SendBinaryState(InstanceId, UniqueId, (uint)KeypadConstants.KeypadVisUpdate, state == 1);
 		}
 
 		/// <summary>
@@ -333,7 +333,7 @@ namespace Zenvatix.Ccd.SimplHost
 				ButtonLabels[actIndex] = label.ToString();
 
 				//Update informational devices
-				midaLio.EndpointRegistry.GetHost().SendIndexedStringValue(InstanceId, UniqueId, 11, actIndex, label.ToString());
+				midaLio.EndpointRegistry.GetHost().SendIndexedStringValue(InstanceId, UniqueId, (uint)KeypadConstants.ButtonLabels, actIndex, label.ToString());
 			}
 		}
 
@@ -344,7 +344,7 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			SetTileIcon(icon.ToString());
 			//Update all the devices
-			midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 8, icon.ToString());
+			midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, (uint)KeypadConstants.TileIcon, icon.ToString());
 		}
 
 		/// <summary>
@@ -354,7 +354,7 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			SetSecondaryIcon(secIcon.ToString());
 			//Update all the devices
-			midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 10, secIcon.ToString());
+			midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, (uint)KeypadConstants.TileSecIcon, secIcon.ToString());
 		}
 
 		/// <summary>
@@ -364,7 +364,7 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			SetTileStatus(status.ToString());
 			//Update all the devices
-			midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 9, status.ToString());
+			midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, (uint)KeypadConstants.TileStatus, status.ToString());
 		}
 
 		/// <summary>
@@ -374,7 +374,7 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			SetTextHeader(msg.ToString());
 			//Update all the devices
-			midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 13, msg.ToString());
+			midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, (uint)KeypadConstants.TextHeader, msg.ToString());
 		}
 
 		/// <summary>
@@ -391,15 +391,15 @@ namespace Zenvatix.Ccd.SimplHost
 					return;
 				case 0:
 					SetHeaderLabel(msg.ToString());
-					midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 14, msg.ToString());
+					midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, (uint)KeypadConstants.TextLine1, msg.ToString());
 					break;
 				case 1:
 					SetTileLabel(msg.ToString());
-					midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 15, msg.ToString());
+					midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, (uint)KeypadConstants.TextLine2, msg.ToString());
 					break;
 				case 2:
 					SetFooterLabel(msg.ToString());
-					midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, 16, msg.ToString());
+					midaLio.EndpointRegistry.GetHost().SendStringValue(InstanceId, UniqueId, (uint)KeypadConstants.TextLine3, msg.ToString());
 					break;
 			}
 		}

@@ -108,9 +108,8 @@ namespace Zenvatix.Ccd.SimplHost
 
         private void SendTitle()
         {
-            // String index 13 carries the title and 14 the subtitle, both on component index 0 of
-            // this layout.
-            EndpointRegistry.GetHost().SendComponentStringValue(ParentInstanceId, ParentUniqueId, ParentId, 0, 13u, Title);
+            // The title and the subtitle both go on component index 0 of this layout.
+            EndpointRegistry.GetHost().SendComponentStringValue(ParentInstanceId, ParentUniqueId, ParentId, 0, (uint)ModularConstants.Title, Title);
         }
 
         public void UpdateSubtitle(SimplSharpString subtitle)
@@ -121,7 +120,7 @@ namespace Zenvatix.Ccd.SimplHost
 
         private void SendSubtitle()
         {
-            EndpointRegistry.GetHost().SendComponentStringValue(ParentInstanceId, ParentUniqueId, ParentId, 0, 14u, Subtitle);
+            EndpointRegistry.GetHost().SendComponentStringValue(ParentInstanceId, ParentUniqueId, ParentId, 0, (uint)ModularConstants.Subtitle, Subtitle);
         }
 
         public string ParentId
