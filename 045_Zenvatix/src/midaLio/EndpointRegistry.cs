@@ -72,7 +72,7 @@ namespace midaLio
             var key = EndpointRegistry.GetKey(endpoint.InstanceId, endpoint.FriendlyName);
             // The unique-id check takes the lock on its own, and it is released before the add, so
             // the check and the add are not atomic.
-            var existUniqueId = EndpointRegistry.FindEndpointByUniqueId((uint)endpoint.UniqueId);
+            var existUniqueId = EndpointRegistry.FindEndpointByUniqueId(endpoint.UniqueId);
             if (existUniqueId != null)
             {
                 ErrorLog.Error("Cannot register the endpoint. '" + endpoint.FriendlyName + "' is re-using Unique ID '" + endpoint.UniqueId + "'.");

@@ -106,7 +106,7 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			midaLio.JalriNex.LogDebugIf(_IsFiltered, "Display Endpoint", "UpdateVolume", "Value {0}", new object[] { value });
 			VolumeLevel = value;
-			midaLio.EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, 8, (uint)value);
+			midaLio.EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, 8, value);
 		}
 
 		/// <summary>
@@ -116,14 +116,14 @@ namespace Zenvatix.Ccd.SimplHost
 		{
 			midaLio.JalriNex.LogDebugIf(_IsFiltered, "Display Endpoint", "UpdateVideoInput", "Value {0}", new object[] { value });
 			VideoInput = value;
-			midaLio.EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, 9, (uint)value);
+			midaLio.EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, 9, value);
 		}
 
 		public void UpdateAudioInput(UInt16 value)
 		{
 			midaLio.JalriNex.LogDebugIf(_IsFiltered, "Display Endpoint", "UpdateAudioInput", "Value {0}", new object[] { value });
 			// Audio input is sent but never stored, and index 10 has no feedback path.
-			midaLio.EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, 10, (uint)value);
+			midaLio.EndpointRegistry.GetHost().SendIntegerValue(InstanceId, UniqueId, 10, value);
 		}
 
 		/// <summary>

@@ -116,7 +116,7 @@ namespace Zenvatix.Ccd.SimplHost
         /// <param name="tileLocale">1-7 is the gui index, 21-27 is ACTION tile</param>
         public void SetTileLocation(ushort tileLocale)
         {
-            StoreTileLocation((int)tileLocale);
+            StoreTileLocation(tileLocale);
         }
 
         public void SetActionState(ushort actionEnabled)

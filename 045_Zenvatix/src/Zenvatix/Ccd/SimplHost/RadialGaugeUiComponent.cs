@@ -40,11 +40,11 @@ namespace Zenvatix.Ccd.SimplHost
         /// </summary>
         public void RegisterSetup(ushort valMin, ushort valMax, ushort valStep, ushort labelTwoInUse, ushort labelThreeInUse)
         {
-            _valueMin = (int)valMin;
-            _valueMax = (int)valMax;
-            _valueStep = (int)valStep;
-            _labelTwoInUse = (int)labelTwoInUse == 1;
-            _labelThreeInUse = (int)labelThreeInUse == 1;
+            _valueMin = valMin;
+            _valueMax = valMax;
+            _valueStep = valStep;
+            _labelTwoInUse = labelTwoInUse == 1;
+            _labelThreeInUse = labelThreeInUse == 1;
         }
 
         public UiComponentInfoMessage ReportSetup(UiComponentInfoMessage uinfo)

@@ -84,7 +84,7 @@ namespace Zenvatix.Ccd.SimplHost
                             // The value is cached on the list property before it is sent, which
                             // keeps the cache current even when no endpoint sits at the top.
                             opep.CacheProperty(_propertyName, new DigitalPropertyStore(CurrentState));
-                            ScriptedEndpoint pep = opep.TopParent as ScriptedEndpoint;
+                            ScriptedEndpoint pep = opep.TopParent;
                             if (pep != null)
                             {
                                 // The key has the form "list@objectId@property", for example

@@ -185,7 +185,7 @@ namespace Zenvatix.Ccd.SimplHost
                     // whether or not the ObjectId check matched.
                     ScriptedObject so = opl.Children.Find(f => f.ChildName == elements[1]) as ScriptedObject;
                     if (so != null)
-                        lst.Add(so as AScriptedElement);
+                        lst.Add(so);
                 }
                 else
                     JalriNex.LogDebugIf(_debugIsOn, "SCRPEP", "GetChildrenByName", "CrestronHome is requesting a list property '{0}' that doesn't exist - check case?", elements[0]);

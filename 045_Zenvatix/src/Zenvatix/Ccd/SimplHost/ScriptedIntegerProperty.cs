@@ -99,7 +99,7 @@ namespace Zenvatix.Ccd.SimplHost
                         if (opep != null)
                         {
                             opep.CacheProperty(_propertyName, new AnalogPropertyStore(CurrentValue));
-                            ScriptedEndpoint pep = opep.TopParent as ScriptedEndpoint;
+                            ScriptedEndpoint pep = opep.TopParent;
                             if (pep != null)
                             {
                                 // The key has the form "list@objectId@property". It must stay in

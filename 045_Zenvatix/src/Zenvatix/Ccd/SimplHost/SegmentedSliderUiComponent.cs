@@ -74,7 +74,7 @@ SegmentedSliderUiComponent: AUiComponent, IIntegerUpdateable, IUiComponentLabel,
 
         public void	UpdateValue(ushort  value)
         {
-            currentValue = (uint)value;
+            currentValue = value;
             this.ReportIntegerState((uint)ModularConstants.Value, currentValue);
         }
 
@@ -84,7 +84,7 @@ SegmentedSliderUiComponent: AUiComponent, IIntegerUpdateable, IUiComponentLabel,
         /// </summary>
         public void UpdateIntegerValue(uint index, uint value)
         {
-            currentValue = (uint)value;
+            currentValue = value;
             UpdateValueDelegate handler = SliderValueChanged;
             // Casting to ushort drops the upper bits of values above 65535.
             if (null != handler) handler((ushort)value);

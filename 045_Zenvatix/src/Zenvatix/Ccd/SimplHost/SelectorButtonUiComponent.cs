@@ -81,7 +81,7 @@ namespace Zenvatix.Ccd.SimplHost
             // Choices are numbered from 1, so 2 stores the second entry of AvailableValues; 0
             // stores an empty string.
             currentString = value == 0 ? string.Empty : AvailableValues[value - 1];
-            this.ReportIntegerState((uint)ModularConstants.Value, (uint)value);
+            this.ReportIntegerState((uint)ModularConstants.Value, value);
         }
 
         public void UpdateIntegerValue(uint index, uint value)

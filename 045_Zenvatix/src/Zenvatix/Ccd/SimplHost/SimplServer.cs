@@ -892,7 +892,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             ModularInfoMessage modInfo = new ModularInfoMessage()
                                              {
-                                                 UniqueId = (uint)endpt.UniqueId,
+                                                 UniqueId = endpt.UniqueId,
                                                  TileLocation = endpt.GetTileLocation(),
                                                  MainLayout = endpt.GetMainLayout(),
                                                  ActionEnabled = !endpt.IsActionBlocked(),
@@ -1018,7 +1018,7 @@ namespace Zenvatix.Ccd.SimplHost
 
             endptInf = new SecurityInfoMessage()
             {
-                SecurityId = (uint)endpt.UniqueId,
+                SecurityId = endpt.UniqueId,
                 CommandList = endpt.CommandList,
                 Areas = areaMsgs
             };
@@ -1102,7 +1102,7 @@ namespace Zenvatix.Ccd.SimplHost
         {
             EntryInfoMessage entryInfo = new EntryInfoMessage()
             {
-                EntryType = (uint)endpt.EntryType
+                EntryType = endpt.EntryType
             };
 
             return entryInfo;

@@ -297,12 +297,12 @@ namespace Zenvatix.Ccd.SimplHost
 
 		public void SetTileLocation (ushort tileLocale)
 		{
-			SetTileLocation2((int)tileLocale);
+			SetTileLocation2(tileLocale);
 		}
 
 		public void SetStepSize (ushort stepSize)
 		{
-			SetStepSize2((int)stepSize);
+			SetStepSize2(stepSize);
 		}
 
 		public void RegisterMode (ushort bitValue, SimplSharpString label)

@@ -121,7 +121,7 @@ namespace Zenvatix.Ccd.SimplHost
 			}
 
 			AUiComponentButton button = orphan as AUiComponentButton;
-			children.Add(button as AUiComponent);
+			children.Add(button);
 
 			(orphan as AUiComponent).ConnectParentLayout(GetLayout());
 		}
