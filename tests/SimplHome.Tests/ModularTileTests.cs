@@ -109,15 +109,20 @@ namespace SimplHome.Tests
         {
             var layout = new UiLayout();
             layout.RegisterLayout("S-30.5.1", "Parse", 349);
+            // Folder 30.51's layout id "3051" starts with "305", but the groups of folder 30.5 stay with its layout.
+            new UiLayout().RegisterLayout("S-30.51.1", "Other", 349);
             var component = new CheckboxUiComponent();
             component.RegisterModule("s-30.5.12");
             var group = new UiControlGroup();
             group.RegisterControlGroup("S-30.5.13.1");
+            var buttons = new UiButtonGroup();
+            buttons.RegisterButtonGroup("S-30.5.14.1");
             Assert.Equal(("305", "349", "parse"), (layout.ParentId, layout.ParentIdRef, layout.Name));
             Assert.Equal((12u, "305"), (component.UiComponentId, component.ParentIdRef));
             Assert.Equal((13u, "30513", "305"), (group.UiComponentId, group.ParentId, group.ParentIdRef));
             Assert.Same(component, layout.Components[12]);
             Assert.Same(group, layout.Components[13]);
+            Assert.Same(buttons, layout.Components[14]);
         }
 
         [Fact]

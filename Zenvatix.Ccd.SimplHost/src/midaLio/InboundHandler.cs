@@ -12,6 +12,10 @@ namespace midaLio
   {
     public delegate bool InboundMessageHandler(uint clientNumber, MessageWrapper msgWrapper);
 
+    // The longest message a client may announce; a longer length prefix is refused before its
+    // buffer is made.
+    private const int MaxMessageLength = 65536;
+
     private readonly ClientManager m_clientManager;
 
     private ushort m_verb;
@@ -113,6 +117,10 @@ namespace midaLio
               }
               var lengthBuilder = new ProtobufInput(dataBuf, currentDataIndex, numberOfBytesReceived - currentDataIndex);
               ccs.MsgLength = lengthBuilder.ReadLength();
+              if (ccs.MsgLength > MaxMessageLength)
+              {
+                throw new InvalidOperationException("Message length " + ccs.MsgLength + " is over " + MaxMessageLength);
+              }
               currentDataIndex += ProtobufUtil.ComputeLengthSize(ccs.MsgLength);
               if (ccs.MsgLength > 0)
               {

@@ -30,7 +30,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 		{
 			get
 			{
-				return 61;
+				return (int)MessageId.EntryInfoMessage;
 			}
 		}
 		

@@ -5,7 +5,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 
     /// <summary>
     /// Tells the client whether a lock's PIN code accepts characters beyond the default set. It is
-    /// sent under wrapper field key 61.
+    /// nested as field 18 of EndpointInfoMessage.
     /// </summary>
     public class LockInfoMessage : MessageBase
     {
@@ -25,7 +25,7 @@ namespace Zenvatix.Ccd.SimplProtocol.Messages
 
         public override int MessageFieldKey
         {
-            get { return 61; }
+            get { return (int)MessageId.LockInfoMessage; }
         }
 
         public override int CalculateSize()

@@ -2067,7 +2067,7 @@ namespace Zenvatix.Ccd.SimplHost
             
             MessageWrapper msgWrapper = new MessageWrapper()
             {
-                InnerType = MessageId.BinaryStateMessage,
+                InnerType = MessageId.ActionTriggerMessage,
                 InnerMessage = new ActionTriggerMessage()
                 {
                     UniqueId = epId,

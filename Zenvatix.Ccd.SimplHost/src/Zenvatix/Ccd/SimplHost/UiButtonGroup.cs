@@ -42,7 +42,7 @@ namespace Zenvatix.Ccd.SimplHost
 			{
 				// Every matching layout is applied in turn, so when several layouts match, the
 				// last one found wins.
-				if (parent is UiLayout && parent.ParentId.StartsWith(ParentIdRef))
+				if (parent is UiLayout && parent.ParentId == ParentIdRef)
 				{
 					ParentIdRef = parent.ParentId;
 					SetLayout(parent as UiLayout);

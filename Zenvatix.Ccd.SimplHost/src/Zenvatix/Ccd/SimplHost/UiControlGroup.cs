@@ -38,7 +38,7 @@ namespace Zenvatix.Ccd.SimplHost
 
 			foreach (var parent in parents)
 			{
-				if (parent is UiLayout && parent.ParentId.StartsWith(ParentIdRef))
+				if (parent is UiLayout && parent.ParentId == ParentIdRef)
 				{
 					x++;
 					ParentIdRef = parent.ParentId;
